@@ -1,0 +1,10 @@
+namespace vallatro.Models
+{
+	public class Class1
+	{
+		public Class1()
+		{ 
+			
+		}
+	}
+}
