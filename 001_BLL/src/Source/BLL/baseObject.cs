@@ -10,7 +10,7 @@ namespace vallatro.BLL
     {
         private static string ReadString(string section, string key)
         {
-            string configPath = Application.StartupPath + @"\config.xml";
+            string configPath = System.IO.Path.Combine(Application.StartupPath, "config.xml");
             //定义返回值变量的值
             string s = "";
             //try...Catch用于处理进行读取XML文件时可能发生的错误
