@@ -42,7 +42,7 @@ namespace vallatro.DAL
             return list.Count > 0 ? list[0] : null;
         }
 
-        public static IList<Exce_log> GetExce_logsBySql(string sql, params SqlParameter[] values)
+        private static IList<Exce_log> GetExce_logsBySql(string sql, params SqlParameter[] values)
         {
             IList<Exce_log> list = new List<Exce_log>();
             foreach (DataRow row in DBHelper.GetDataSet(sql, values).Rows)

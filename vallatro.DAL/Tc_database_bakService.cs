@@ -48,7 +48,7 @@ namespace vallatro.DAL
             return list.Count > 0 ? list[0] : null;
         }
 
-        public static IList<Tc_database_bak> GetTc_database_baksBySql(string sql, params SqlParameter[] values)
+        private static IList<Tc_database_bak> GetTc_database_baksBySql(string sql, params SqlParameter[] values)
         {
             IList<Tc_database_bak> list = new List<Tc_database_bak>();
             foreach (DataRow row in DBHelper.GetDataSet(sql, values).Rows)
