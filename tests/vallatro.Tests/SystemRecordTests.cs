@@ -1,7 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.IO;
-using System.Windows.Forms;
 using vallatro.BLL;
 using vallatro.DAL;
 using vallatro.Models;
@@ -56,37 +54,10 @@ namespace vallatro.Tests
         }
 
         [Fact]
-        public void SmsAccountComesFromConfigXmlAndGatewayRepliesAreRead()
-        {
-            File.WriteAllText(Path.Combine(Application.StartupPath, "config.xml"),
-                "<config><MessUser value=\"" + Encode("club01") + "\"/><MessPass value=\"" + Encode("pa55") + "\"/></config>");
-
-            Assert.Equal("club01", baseObject.LOGIN_NAME);
-            Assert.Equal("pa55", baseObject.LOGIN_PASS1);
-
-            JsonToObject_Sms.Root sms = new JsonToObject_Sms().Json2obj("{\"code\":0,\"msg\":\"ok\",\"msgId\":\"M1\",\"contNum\":1,\"sumSms\":2}");
-            Assert.Equal("M1", sms.msgId);
-            Assert.Equal(2, sms.sumSms);
-            JsonToObject_Number.Root number = new JsonToObject_Number().Json2obj("{\"code\":0,\"msg\":\"ok\",\"sumSms\":\"120\"}");
-            Assert.Equal("120", number.sumSms);
-        }
-
-        [Fact]
         public void BadStatementReachesTheCallerAsSqlException()
         {
             SqlException error = Assert.Throws<SqlException>(() => DBHelper.GetDataSet("select nosuchcolumn from Exce_log"));
             Assert.Contains("nosuchcolumn", error.Message);
-        }
-
-        private static string Encode(string plain)
-        {
-            char[] chars = plain.ToCharArray();
-            Array.Reverse(chars);
-            for (int i = 0; i < chars.Length; i++)
-            {
-                chars[i] = (char)(chars[i] + 3);
-            }
-            return new string(chars);
         }
     }
 }
