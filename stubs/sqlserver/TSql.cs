@@ -177,12 +177,11 @@ static class TSql
         {
             null or DBNull => new Token(Kind.Raw, "NULL"),
             string s => new Token(Kind.Text, s, true),
-            DateTime d => new Token(Kind.Text, d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture)),
+            DateTime d => new Token(Kind.Raw, "TIMESTAMP'" + d.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture) + "'"),
             bool b => new Token(Kind.Number, b ? "1" : "0"),
             byte[] bytes => new Token(Kind.Raw, "X'" + Convert.ToHexString(bytes) + "'"),
             Guid g => new Token(Kind.Text, g.ToString(), true),
-            double f => new Token(Kind.Number, f.ToString("R", CultureInfo.InvariantCulture)),
-            float f => new Token(Kind.Number, f.ToString("R", CultureInfo.InvariantCulture)),
+            double or float => new Token(Kind.Number, System.Convert.ToDouble(value).ToString("E17", CultureInfo.InvariantCulture)),
             _ => new Token(Kind.Number, Convert.ToString(value, CultureInfo.InvariantCulture))
         };
     }

@@ -41,13 +41,17 @@ class TdsSession
                     case 0x12: Send(PreLogin()); break;
                     case 0x10: if (!Login(message)) return; break;
                     case 0x01: Execute(Encoding.Unicode.GetString(message, AllHeaders(message), message.Length - AllHeaders(message)), new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase), false); break;
-                    case 0x03: Rpc(message); break;
+                    case 0x03:
+                        try { Rpc(message); }
+                        catch (SqlError e) { Fail(e, true); }
+                        break;
                     case 0x06: var done = new TdsWriter(); done.Done(0xFD, DoneAttention, 0, 0); Send(done); break;
                     default: Fail(new SqlError(40000, "The SQL Server stand-in does not take TDS message type " + type + "."), false); break;
                 }
             }
         }
         catch (IOException) { }
+        catch (Exception e) { Console.Error.WriteLine(e); }
         finally
         {
             db?.Dispose();
@@ -215,16 +219,23 @@ class TdsSession
                         continue;
                     }
                     var columns = reader.GetColumnSchema().Select(Column.From).ToList();
-                    writer.ColumnMetadata(columns);
-                    long rows = 0;
+                    var rows = new List<object[]>();
                     while (reader.Read())
                     {
+                        var row = new object[columns.Count];
+                        reader.GetValues(row);
+                        rows.Add(row);
+                    }
+                    for (int i = 0; i < columns.Count; i++)
+                        if (columns[i].Type == 'i' && rows.Any(row => row[i] is not DBNull && Convert.ToDecimal(row[i]) is > int.MaxValue or < int.MinValue)) columns[i].Type = 'l';
+                    writer.ColumnMetadata(columns);
+                    foreach (var row in rows)
+                    {
                         writer.Byte(0xD1);
-                        for (int i = 0; i < columns.Count; i++) columns[i].Write(writer, reader.GetValue(i));
-                        rows++;
+                        for (int i = 0; i < columns.Count; i++) columns[i].Write(writer, row[i]);
                     }
                     lastDone = writer.Length;
-                    writer.Done(rpc ? (byte)0xFF : (byte)0xFD, DoneMore | DoneCount, 0xC1, rows);
+                    writer.Done(rpc ? (byte)0xFF : (byte)0xFD, DoneMore | DoneCount, 0xC1, rows.Count);
                 }
                 while (reader.NextResult());
             }
@@ -236,9 +247,9 @@ class TdsSession
             Send(writer);
             return;
         }
-        catch (SqlError e)
+        catch (Exception e) when (e is not IOException)
         {
-            writer.Error(e.Number, e.Message);
+            writer.Error(e is SqlError error ? error.Number : 50000, e.Message);
             writer.Done(rpc ? (byte)0xFE : (byte)0xFD, DoneError, 0, 0);
             Send(writer);
             return;
@@ -292,6 +303,7 @@ class TdsSession
             {
                 case 'b': w.Byte(0x68); w.Byte(1); break;
                 case 'i': w.Byte(0x26); w.Byte(4); break;
+                case 'l': w.Byte(0x26); w.Byte(8); break;
                 case 'f': w.Byte(0x6D); w.Byte(8); break;
                 case 'd': w.Byte(0x6F); w.Byte(8); break;
                 case 'm': w.Byte(0x6A); w.Byte((byte)DecimalSize); w.Byte((byte)Precision); w.Byte((byte)Scale); break;
@@ -313,6 +325,10 @@ class TdsSession
                 case 'i':
                     w.Byte((byte)(isNull ? 0 : 4));
                     if (!isNull) w.Int32(Convert.ToInt32(value, CultureInfo.InvariantCulture));
+                    break;
+                case 'l':
+                    w.Byte((byte)(isNull ? 0 : 8));
+                    if (!isNull) w.Bytes(BitConverter.GetBytes(Convert.ToInt64(value, CultureInfo.InvariantCulture)));
                     break;
                 case 'f':
                     w.Byte((byte)(isNull ? 0 : 8));
