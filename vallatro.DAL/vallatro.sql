@@ -506,9 +506,8 @@ create table Tc_member_process (
 );
 
 create table Tc_member_same (
-    Shopid int identity(1,1) primary key,
-    Sameid int not null default 0,
-    CardItemName nvarchar(50) not null default '',
+    Sameid int identity(1,1) primary key,
+    CardItemName nvarchar(100) not null default '',
     CardItemOrGood nvarchar(50) not null default '',
     Itemnum nvarchar(50) not null default '',
     Cardcut nvarchar(50) not null default '',
@@ -516,7 +515,8 @@ create table Tc_member_same (
     Cardinfoid int not null default 0,
     StartTime nvarchar(50) not null default '',
     Etime nvarchar(50) not null default '',
-    Nowtime datetime
+    Nowtime datetime,
+    Shopid int not null default 0
 );
 
 create table Tc_membercard_youhui (
@@ -688,20 +688,9 @@ create table Tc_Exercise_intention (
 );
 
 create table Tc_allbuy_info (
-    SellId int identity(1,1) primary key,
-    IsCheckint nvarchar(50) not null default '',
-    Buyoper nvarchar(50) not null default '',
-    Selltype nvarchar(50) not null default '',
-    Cdortd nvarchar(50) not null default '',
-    Cardtime nvarchar(50) not null default '',
-    Shopid int not null default 0,
-    CardIndex nvarchar(50) not null default '',
-    Count nvarchar(50) not null default '',
-    Ishave bit not null default 0,
-    IsTiming bit not null default 0,
-    IsCheckout int not null default 0,
-    Allbuyid int not null default 0,
-    Buyname nvarchar(50) not null default '',
+    Allbuyid int identity(1,1) primary key,
+    SellId int not null default 0,
+    Buyname nvarchar(100) not null default '',
     Buyprice nvarchar(50) not null default '',
     Buynum float not null default 0,
     Isok nvarchar(50) not null default '',
@@ -711,12 +700,22 @@ create table Tc_allbuy_info (
     Buyetime datetime,
     Fileid nvarchar(50) not null default '',
     Buytype nvarchar(50) not null default '',
+    CardIndex nvarchar(50) not null default '',
     DiscountType nvarchar(50) not null default '',
     DiscountPrice decimal(18,2) not null default 0,
+    IsCheckint nvarchar(50) not null default '',
+    Buyoper nvarchar(50) not null default '',
+    Cardtime nvarchar(50) not null default '',
+    Cdortd nvarchar(50) not null default '',
+    Selltype nvarchar(50) not null default '',
     Salerid int not null default 0,
     Salername nvarchar(50) not null default '',
-    Saleremarks nvarchar(50) not null default '',
-    Receivedmoney float not null default 0
+    Saleremarks nvarchar(500) not null default '',
+    Receivedmoney float not null default 0,
+    Shopid int not null default 0,
+    Ishave bit not null default 0,
+    IsTiming bit not null default 0,
+    IsCheckout int not null default 0
 );
 
 create table Tc_auth_info (
@@ -886,8 +885,8 @@ create table Tc_cost_info (
     Id int identity(1,1) primary key,
     Costtype nvarchar(50) not null default '',
     Costmoney decimal(18,2) not null default 0,
-    Title nvarchar(50) not null default '',
-    Remark nvarchar(50) not null default '',
+    Title nvarchar(100) not null default '',
+    Remark nvarchar(500) not null default '',
     Shopid int not null default 0,
     Addtime datetime
 );
@@ -930,22 +929,22 @@ create table Tc_dep_info (
 );
 
 create table Tc_dobusiness_info (
-    Ycut int identity(1,1) primary key,
-    Upcolors nvarchar(50) not null default '',
-    Downcolors nvarchar(50) not null default '',
-    Id int not null default 0,
+    Id int identity(1,1) primary key,
     Stime int not null default 0,
     Etime int not null default 0,
-    Shopid int not null default 0,
-    Ytime int not null default 0
+    Ytime int not null default 0,
+    Ycut int not null default 0,
+    Upcolors nvarchar(50) not null default '',
+    Downcolors nvarchar(50) not null default '',
+    Shopid int not null default 0
 );
 
 create table Tc_expend_info (
     Eid int identity(1,1) primary key,
-    Ename nvarchar(50) not null default '',
+    Ename nvarchar(100) not null default '',
     Emoney float not null default 0,
     Addtime datetime,
-    Eremark nvarchar(50) not null default ''
+    Eremark nvarchar(500) not null default ''
 );
 
 create table Tc_fastival_info (
@@ -1093,14 +1092,7 @@ create table Tc_card_info (
 );
 
 create table Tc_consume_info (
-    Paymode nvarchar(50) not null default '',
-    Remarks nvarchar(50) not null default '',
-    Cardcash nvarchar(50) not null default '',
-    IsTiming bit not null default 0,
-    SumPay float not null default 0,
-    SumFavPay float not null default 0,
-    ServiceId int not null default 0,
-    ConId int not null default 0,
+    ConId int identity(1,1) primary key,
     Name nvarchar(50) not null default '',
     Adescribe nvarchar(50) not null default '',
     Casher nvarchar(50) not null default '',
@@ -1111,6 +1103,13 @@ create table Tc_consume_info (
     Constate int not null default 0,
     Conmoney float not null default 0,
     Confile nvarchar(50) not null default '',
+    Paymode nvarchar(50) not null default '',
+    Remarks nvarchar(500) not null default '',
+    Cardcash nvarchar(50) not null default '',
+    IsTiming bit not null default 0,
+    SumPay float not null default 0,
+    SumFavPay float not null default 0,
+    ServiceId int not null default 0,
     Shopid int not null default 0
 );
 
