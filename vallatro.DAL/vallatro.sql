@@ -363,7 +363,7 @@ create table Tc_locker_info (
 
 create table Tc_locker_set (
     Locker_type nvarchar(50) not null default '',
-    Locker_setid int not null default 0
+    Locker_setid int identity(1,1) primary key
 );
 
 create table Tc_member_abw (
@@ -967,12 +967,12 @@ create table locker_contract (
     Cardno nvarchar(50) not null default '',
     Cardfaceno nvarchar(50) not null default '',
     Youxiang nvarchar(50) not null default '',
-    Address nvarchar(50) not null default '',
+    Address nvarchar(200) not null default '',
     Birthday datetime,
     Qqmsn nvarchar(50) not null default '',
     Zgtype nvarchar(50) not null default '',
     Zgname nvarchar(50) not null default '',
-    Zgremark nvarchar(50) not null default '',
+    Zgremark nvarchar(500) not null default '',
     Zgstarttime datetime,
     Zgendtime datetime,
     Zgysmoney float not null default 0,
@@ -982,7 +982,7 @@ create table locker_contract (
     Tijiaotime datetime,
     Shenhetime datetime,
     Shopid int not null default 0,
-    Shenheyj nvarchar(50) not null default '',
+    Shenheyj nvarchar(500) not null default '',
     Shenheyuangong nvarchar(50) not null default '',
     Htbianhao nvarchar(50) not null default ''
 );
@@ -1137,7 +1137,7 @@ create table Tc_goods_check (
     GiId int not null default 0,
     PaperNum int not null default 0,
     CheckNum int not null default 0,
-    Cause nvarchar(50) not null default '',
+    Cause nvarchar(200) not null default '',
     Checker nvarchar(50) not null default '',
     Pwd nvarchar(50) not null default '',
     IsOk bit not null default 0,
@@ -1148,7 +1148,7 @@ create table Tc_goods_check (
 
 create table Tc_goods_in (
     GoodsName nvarchar(50) not null default '',
-    InId int not null default 0,
+    InId int identity(1,1) primary key,
     GiId int not null default 0,
     Number int not null default 0,
     InDate datetime,
@@ -1156,7 +1156,7 @@ create table Tc_goods_in (
     BarCode nvarchar(50) not null default '',
     ShopId int not null default 0,
     InMan nvarchar(50) not null default '',
-    Remark nvarchar(50) not null default '',
+    Remark nvarchar(200) not null default '',
     InStatus bit not null default 0
 );
 
@@ -1165,7 +1165,7 @@ create table Tc_goods_info (
     ShopId int not null default 0,
     ProId int not null default 0,
     TypeName nvarchar(50) not null default '',
-    GiId int not null default 0,
+    GiId int identity(1,1) primary key,
     GoodsName nvarchar(50) not null default '',
     GtId int not null default 0,
     GoodsInPrice float not null default 0,
@@ -1178,7 +1178,8 @@ create table Tc_goods_info (
     Model nvarchar(50) not null default '',
     SaleType nvarchar(50) not null default '',
     ValidDate datetime,
-    Remark nvarchar(50) not null default ''
+    Remark nvarchar(200) not null default '',
+    Number int not null default 0
 );
 
 create table Tc_goods_newtype (
@@ -1190,7 +1191,7 @@ create table Tc_goods_newtype (
 
 create table Tc_goods_out (
     GoodsName nvarchar(50) not null default '',
-    OutId int not null default 0,
+    OutId int identity(1,1) primary key,
     GiId int not null default 0,
     Number int not null default 0,
     OutDate datetime,
@@ -1198,7 +1199,7 @@ create table Tc_goods_out (
     BarCode nvarchar(50) not null default '',
     ShopId int not null default 0,
     OutMan nvarchar(50) not null default '',
-    Remark nvarchar(50) not null default '',
+    Remark nvarchar(200) not null default '',
     OutStatus bit not null default 0
 );
 
@@ -1208,10 +1209,10 @@ create table Tc_goods_provider (
     ProName nvarchar(50) not null default '',
     Linkman nvarchar(50) not null default '',
     Tel nvarchar(50) not null default '',
-    Address nvarchar(50) not null default '',
+    Address nvarchar(200) not null default '',
     Fax nvarchar(50) not null default '',
-    Email nvarchar(50) not null default '',
-    WebAddress nvarchar(50) not null default '',
+    Email nvarchar(100) not null default '',
+    WebAddress nvarchar(200) not null default '',
     PayStatus nvarchar(50) not null default ''
 );
 
@@ -1237,7 +1238,7 @@ create table Tc_goods_putin (
     Sex nvarchar(50) not null default '',
     Huoxing nvarchar(50) not null default '',
     GuiGe nvarchar(50) not null default '',
-    BeiZhu nvarchar(50) not null default '',
+    BeiZhu nvarchar(200) not null default '',
     LevelType nvarchar(50) not null default '',
     InMan nvarchar(50) not null default '',
     InManSht nvarchar(50) not null default '',
@@ -1245,8 +1246,8 @@ create table Tc_goods_putin (
 );
 
 create table Tc_goods_type (
-    Shopid int identity(1,1) primary key,
-    GtId int not null default 0,
+    Shopid int not null default 0,
+    GtId int identity(1,1) primary key,
     TypeName nvarchar(50) not null default '',
     IntegralType nvarchar(50) not null default '',
     IntegralValue nvarchar(50) not null default '',
