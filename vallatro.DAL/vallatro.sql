@@ -27,8 +27,8 @@ create table Tc_other_money (
     Addtime datetime,
     Pay_money decimal(18,2) not null default 0,
     Opeople nvarchar(50) not null default '',
-    Remark nvarchar(50) not null default '',
-    Ccontent nvarchar(50) not null default '',
+    Remark nvarchar(500) not null default '',
+    Ccontent nvarchar(500) not null default '',
     Shopid int not null default 0
 );
 
@@ -191,9 +191,9 @@ create table Tc_qd_info (
 );
 
 create table Tc_recharge_info (
-    Chongci int identity(1,1) primary key,
+    Chongci int not null default 0,
     MoneyType nvarchar(50) not null default '',
-    ReId int not null default 0,
+    ReId int identity(1,1) primary key,
     CardIndex nvarchar(50) not null default '',
     RecZhi nvarchar(50) not null default '',
     RecCi nvarchar(50) not null default '',
@@ -318,7 +318,7 @@ create table Tc_Mantissa_money (
     MId int identity(1,1) primary key,
     MType nvarchar(50) not null default '',
     ShopID int not null default 0,
-    Remarks nvarchar(50) not null default ''
+    Remarks nvarchar(500) not null default ''
 );
 
 create table Tc_MobileGet (
@@ -526,38 +526,38 @@ create table Tc_membercard_youhui (
     Yhname nvarchar(50) not null default '',
     Mcid nvarchar(50) not null default '',
     Oldmoney float not null default 0,
-    Yhpro nvarchar(50) not null default '',
+    Yhpro nvarchar(500) not null default '',
     Shopid int not null default 0
 );
 
 create table Tc_money_content (
     Nowmoney decimal(18,2) not null default 0,
-    Id int not null default 0,
+    Id int identity(1,1) primary key,
     Addtime datetime,
     Check_num nvarchar(50) not null default '',
-    Titile nvarchar(50) not null default '',
+    Titile nvarchar(100) not null default '',
     In_money decimal(18,2) not null default 0,
     Out_money decimal(18,2) not null default 0,
-    Remark nvarchar(50) not null default '',
+    Remark nvarchar(500) not null default '',
     Type nvarchar(50) not null default '',
     Shopid int not null default 0,
     Money_type nvarchar(50) not null default ''
 );
 
 create table Tc_money_surplus (
-    Shopid int identity(1,1) primary key,
-    Id int not null default 0,
+    Shopid int not null default 0,
+    Id int identity(1,1) primary key,
     Addtime datetime,
     Money_type nvarchar(50) not null default '',
     Money_sum decimal(18,2) not null default 0
 );
 
 create table Tc_money_type (
-    Uid int identity(1,1) primary key,
-    Remark nvarchar(50) not null default '',
+    Uid int not null default 0,
+    Remark nvarchar(500) not null default '',
     ConId int not null default 0,
     Oper nvarchar(50) not null default '',
-    Mtypeid int not null default 0,
+    Mtypeid int identity(1,1) primary key,
     Cash nvarchar(50) not null default '',
     Unionpay nvarchar(50) not null default '',
     Voucher nvarchar(50) not null default '',
@@ -616,7 +616,7 @@ create table Tc_Chargeback_Log (
     Id int identity(1,1) primary key,
     CardIndex nvarchar(50) not null default '',
     Charge_giId nvarchar(50) not null default '',
-    Charge_name nvarchar(50) not null default '',
+    Charge_name nvarchar(100) not null default '',
     Buy_number int not null default 0,
     Depreciation_Type nvarchar(50) not null default '',
     Charge_money nvarchar(50) not null default '',
@@ -950,7 +950,7 @@ create table Tc_expend_info (
 
 create table Tc_fastival_info (
     Fastivalid int identity(1,1) primary key,
-    Festivalname nvarchar(50) not null default '',
+    Festivalname nvarchar(100) not null default '',
     FStime datetime,
     Fetime datetime,
     Fnum int not null default 0,
@@ -1070,7 +1070,7 @@ create table Tc_card_info (
     Cardenable nvarchar(50) not null default '',
     Daynum int not null default 0,
     Cardmonth int not null default 0,
-    Ctypeid int not null default 0,
+    Ctypeid int identity(1,1) primary key,
     Name nvarchar(50) not null default '',
     CardType nvarchar(50) not null default '',
     CardPrice float not null default 0,
@@ -1081,15 +1081,15 @@ create table Tc_card_info (
     Cardcutnum int not null default 0,
     Cardcutday int not null default 0,
     Cardcutweek int not null default 0,
-    Cardweekday nvarchar(50) not null default '',
-    Cardcutdaytime nvarchar(50) not null default '',
+    Cardweekday nvarchar(100) not null default '',
+    Cardcutdaytime nvarchar(100) not null default '',
     Cardcutdayfile int not null default 0,
     Cardleavmax int not null default 0,
     Cardleaveno int not null default 0,
     Cardstopdate nvarchar(50) not null default '',
     Shopid int not null default 0,
     Cardenddate nvarchar(50) not null default '',
-    Cardcutdaytimetwo nvarchar(50) not null default ''
+    Cardcutdaytimetwo nvarchar(100) not null default ''
 );
 
 create table Tc_consume_info (
@@ -1121,9 +1121,9 @@ create table Tc_consume_service (
 );
 
 create table Tc_fastival_money (
-    CardTypeId int identity(1,1) primary key,
+    CardTypeId int not null default 0,
     Ishave bit not null default 0,
-    Fmid int not null default 0,
+    Fmid int identity(1,1) primary key,
     Fmstime nvarchar(50) not null default '',
     Fmetime nvarchar(50) not null default '',
     Fmmoney float not null default 0,
@@ -1272,8 +1272,8 @@ create table tc_Department (
 );
 
 create table Tc_favcard_info (
-    EndC int identity(1,1) primary key,
-    Favcardid int not null default 0,
+    EndC int not null default 0,
+    Favcardid int identity(1,1) primary key,
     Xuka int not null default 0,
     Xukamoney float not null default 0,
     Cardinfoid int not null default 0
