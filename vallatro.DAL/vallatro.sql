@@ -36,11 +36,11 @@ create table Tc_place_detail (
     Addqiaoshijian nvarchar(50) not null default '',
     Qingsaoshijian nvarchar(50) not null default '',
     Okroyes nvarchar(50) not null default '',
-    Pdetailid int not null default 0,
+    Pdetailid int identity(1,1) primary key,
     Pdnum nvarchar(50) not null default '',
     Pdtype nvarchar(50) not null default '',
     Pdstate nvarchar(50) not null default '',
-    Pdwhere nvarchar(50) not null default '',
+    Pdwhere nvarchar(200) not null default '',
     Pdlight nvarchar(50) not null default '',
     Pdx float not null default 0,
     Pdy float not null default 0,
@@ -57,7 +57,7 @@ create table Tc_place_twotime (
     DoublesPrice float not null default 0,
     CardTypeid int not null default 0,
     Ishave bit not null default 0,
-    Ttid int not null default 0,
+    Ttid int identity(1,1) primary key,
     Ttstime nvarchar(50) not null default '',
     Ttendtime nvarchar(50) not null default '',
     Ttmoney float not null default 0,
@@ -82,7 +82,7 @@ create table Tc_place_yuyue (
     Ystate int not null default 0,
     Yaddtime datetime,
     Ymeberid nvarchar(50) not null default '',
-    Yremark nvarchar(50) not null default '',
+    Yremark nvarchar(500) not null default '',
     Ycall nvarchar(50) not null default '',
     Ymoneytype nvarchar(50) not null default '',
     Onetype nvarchar(50) not null default '',
@@ -111,14 +111,14 @@ create table Tc_printtype_info (
 create table Tc_private_class (
     Id int identity(1,1) primary key,
     Pname nvarchar(50) not null default '',
-    Remark nvarchar(50) not null default '',
+    Remark nvarchar(500) not null default '',
     Shopid int not null default 0,
     Classenable nvarchar(50) not null default ''
 );
 
 create table Tc_pro_Folding (
-    ShopId int identity(1,1) primary key,
-    TimeValueId int not null default 0,
+    ShopId int not null default 0,
+    TimeValueId int identity(1,1) primary key,
     StartMoney int not null default 0,
     StartTime int not null default 0,
     MaxTimeSemi int not null default 0,
@@ -127,9 +127,9 @@ create table Tc_pro_Folding (
     Tiemsetupid int not null default 0
 );
 
-create table Tc_pro_place (
+create table tc_pro_place (
     Plcolors nvarchar(50) not null default '',
-    Placeid int not null default 0,
+    Placeid int identity(1,1) primary key,
     Placename nvarchar(50) not null default '',
     Placenum int not null default 0,
     Placetype int not null default 0,
@@ -165,8 +165,8 @@ create table Tc_pro_type (
 );
 
 create table Tc_project_timesetup (
-    ShopId int identity(1,1) primary key,
-    TimeId int not null default 0,
+    ShopId int not null default 0,
+    TimeId int identity(1,1) primary key,
     TimeName nvarchar(50) not null default '',
     TimeUnit nvarchar(50) not null default '',
     Times nvarchar(50) not null default '',
@@ -174,13 +174,13 @@ create table Tc_project_timesetup (
 );
 
 create table Tc_push_info (
-    Shopid int identity(1,1) primary key,
-    PiId int not null default 0,
+    Shopid int not null default 0,
+    PiId int identity(1,1) primary key,
     PushType nvarchar(50) not null default '',
     TypeId int not null default 0,
     Way nvarchar(50) not null default '',
-    ThePer nvarchar(50) not null default '',
-    TheMode nvarchar(50) not null default ''
+    ThePer nvarchar(200) not null default '',
+    TheMode nvarchar(200) not null default ''
 );
 
 create table Tc_qd_info (
@@ -817,7 +817,7 @@ create table Tc_childpro_info (
     Cday int not null default 0,
     Cmoney decimal(18,2) not null default 0,
     Proid int not null default 0,
-    Creamrk nvarchar(50) not null default ''
+    Creamrk nvarchar(500) not null default ''
 );
 
 create table Tc_classes_type (
@@ -877,7 +877,7 @@ create table Tc_coach_info (
     Cnum int not null default 0,
     Csumprice decimal(18,2) not null default 0,
     Shopid int not null default 0,
-    Remark nvarchar(50) not null default '',
+    Remark nvarchar(500) not null default '',
     Period int not null default 0,
     Next_period int not null default 0
 );
@@ -996,11 +996,11 @@ create table tc_coach_contract (
     Activedate datetime,
     Cardfaceindex nvarchar(50) not null default '',
     Cardindex nvarchar(50) not null default '',
-    Address nvarchar(50) not null default '',
+    Address nvarchar(200) not null default '',
     Shoukuanstatus nvarchar(50) not null default '',
     Cohtid nvarchar(50) not null default '',
     Shopid int not null default 0,
-    Shenheremark nvarchar(50) not null default '',
+    Shenheremark nvarchar(500) not null default '',
     Shenheren nvarchar(50) not null default '',
     Shenhetime datetime,
     Shoukuanren nvarchar(50) not null default '',
@@ -1010,7 +1010,7 @@ create table tc_coach_contract (
     Htmoney float not null default 0,
     Httype int not null default 0,
     Htstate int not null default 0,
-    Coremark nvarchar(50) not null default '',
+    Coremark nvarchar(500) not null default '',
     Cophone nvarchar(50) not null default '',
     Coptname nvarchar(50) not null default '',
     Colevel nvarchar(50) not null default '',
@@ -1021,13 +1021,13 @@ create table tc_coach_contract (
     Coid int not null default 0,
     Dhphone nvarchar(50) not null default '',
     Phone nvarchar(50) not null default '',
-    Email nvarchar(50) not null default '',
-    Company nvarchar(50) not null default '',
+    Email nvarchar(100) not null default '',
+    Company nvarchar(100) not null default '',
     NumId nvarchar(50) not null default '',
     Birhtday datetime,
     Sex nvarchar(50) not null default '',
     Name nvarchar(50) not null default '',
-    Id int not null default 0,
+    Id int identity(1,1) primary key,
     Money float not null default 0,
     Saleuid int not null default 0
 );
