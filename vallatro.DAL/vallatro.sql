@@ -292,26 +292,26 @@ create table Tc_users_eng (
     DisMoney nvarchar(50) not null default ''
 );
 
-create table Tc_EmailSend (
+create table tc_EmailSend (
     ID int identity(1,1) primary key,
-    Mail_title nvarchar(50) not null default '',
-    Mail_content nvarchar(50) not null default '',
-    Mail_sendDate datetime,
-    Mail nvarchar(50) not null default '',
-    Uid nvarchar(50) not null default '',
-    Flag bit not null default 0,
-    Mail_Type nvarchar(50) not null default '',
-    Mail_autoType nvarchar(50) not null default ''
+    mail_title nvarchar(200) not null default '',
+    mail_content nvarchar(max) not null default '',
+    mail_sendDate datetime,
+    mail nvarchar(max) not null default '',
+    uid nvarchar(50) not null default '',
+    flag bit not null default 0,
+    mail_Type nvarchar(50) not null default '',
+    mail_autoType nvarchar(50) not null default ''
 );
 
 create table Tc_Exchange_Integral (
-    Exchange_Id int identity(1,1) primary key,
-    Exchange_Shop nvarchar(50) not null default '',
-    Exchange_Integral int not null default 0,
-    Exchange_Num nvarchar(50) not null default '',
-    Shop_id int not null default 0,
-    Star_Time datetime,
-    End_Time datetime
+    exchange_Id int identity(1,1) primary key,
+    exchange_Shop nvarchar(100) not null default '',
+    exchange_Integral int not null default 0,
+    exchange_Num nvarchar(50) not null default '',
+    shop_id int not null default 0,
+    star_Time datetime,
+    end_Time datetime
 );
 
 create table Tc_Mantissa_money (
@@ -323,27 +323,27 @@ create table Tc_Mantissa_money (
 
 create table Tc_MobileGet (
     ID int identity(1,1) primary key,
-    Mobile nvarchar(50) not null default '',
-    Content nvarchar(50) not null default '',
-    SendDate datetime,
-    GetDate datetime,
-    DoFlag int not null default 0,
-    DoDecp nvarchar(50) not null default '',
-    UserId int not null default 0
+    mobile nvarchar(50) not null default '',
+    content nvarchar(max) not null default '',
+    sendDate datetime,
+    getDate datetime,
+    doFlag tinyint not null default 0,
+    doDecp nvarchar(200) not null default '',
+    userId int not null default 0
 );
 
-create table Tc_MobileSend (
+create table tc_mobileSend (
     ID int identity(1,1) primary key,
-    Mobile nvarchar(50) not null default '',
-    Content nvarchar(50) not null default '',
-    Flag int not null default 0,
-    SendDate datetime,
-    CreateDate datetime,
-    DelaySendTime nvarchar(50) not null default '',
-    RealSendTime datetime,
-    UserId nvarchar(50) not null default '',
-    Msg_type nvarchar(50) not null default '',
-    Msg_autoType nvarchar(50) not null default ''
+    mobile nvarchar(50) not null default '',
+    content nvarchar(max) not null default '',
+    flag int not null default 0,
+    sendDate datetime,
+    createDate datetime,
+    delaySendTime nvarchar(50) not null default '',
+    realSendTime datetime,
+    userId nvarchar(50) not null default '',
+    msg_type nvarchar(50) not null default '',
+    msg_autoType nvarchar(50) not null default ''
 );
 
 create table Tc_locker_info (
@@ -789,20 +789,20 @@ create table Tc_auth_info (
     Coacherset bit not null default 0
 );
 
-create table Tc_autoSendMsg (
-    As_ID int identity(1,1) primary key,
-    As_name nvarchar(50) not null default '',
-    As_diffoption nvarchar(50) not null default '',
-    As_timeNum int not null default 0,
-    As_timeUnit nvarchar(50) not null default '',
-    As_isEnable bit not null default 0,
-    As_content nvarchar(50) not null default '',
-    As_cycleNum int not null default 0,
-    As_cycleUnit nvarchar(50) not null default '',
-    As_mailContent nvarchar(50) not null default '',
-    As_mailTitle nvarchar(50) not null default '',
-    As_mailStartTime datetime,
-    As_IsSendRecord bit not null default 0
+create table tc_autoSendMsg (
+    as_ID int identity(1,1) primary key,
+    as_name nvarchar(50) not null default '',
+    as_diffoption nvarchar(50) not null default '',
+    as_timeNum int not null default 0,
+    as_timeUnit nvarchar(50) not null default '',
+    as_isEnable bit not null default 0,
+    as_content nvarchar(max) not null default '',
+    as_cycleNum int not null default 0,
+    as_cycleUnit nvarchar(50) not null default '',
+    as_mailContent nvarchar(max) not null default '',
+    as_mailTitle nvarchar(200) not null default '',
+    as_mailStartTime datetime,
+    as_IsSendRecord bit not null default 0
 );
 
 create table Tc_cardshop_info (
@@ -1046,24 +1046,24 @@ create table Tc_Health_position_train (
 );
 
 create table Tc_Intefral_info (
-    Integral_id int identity(1,1) primary key,
-    Shop_Value decimal(18,2) not null default 0,
-    Shop_Integral decimal(18,2) not null default 0,
-    Goods_Value decimal(18,2) not null default 0,
-    Goods_Integral decimal(18,2) not null default 0,
-    Stored_Value decimal(18,2) not null default 0,
-    Stored_Integral decimal(18,2) not null default 0,
-    Shop_Id int not null default 0,
-    Once_Integral decimal(18,2) not null default 0
+    integral_id int identity(1,1) primary key,
+    shop_Value decimal(18,2) not null default 0,
+    shop_Integral decimal(18,2) not null default 0,
+    goods_Value decimal(18,2) not null default 0,
+    goods_Integral decimal(18,2) not null default 0,
+    stored_Value decimal(18,2) not null default 0,
+    stored_Integral decimal(18,2) not null default 0,
+    shop_Id int not null default 0,
+    once_Integral decimal(18,2) not null default 0
 );
 
 create table Tc_Integral_Log (
-    Log_ID int identity(1,1) primary key,
-    MemberID nvarchar(50) not null default '',
-    Integral_Num int not null default 0,
-    Add_time datetime,
-    Exchange_wupin nvarchar(50) not null default '',
-    Exchange_num nvarchar(50) not null default ''
+    log_ID int identity(1,1) primary key,
+    memberID nvarchar(50) not null default '',
+    integral_Num int not null default 0,
+    add_time datetime,
+    exchange_wupin nvarchar(100) not null default '',
+    exchange_num nvarchar(50) not null default ''
 );
 
 create table Tc_card_info (
