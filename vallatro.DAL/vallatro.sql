@@ -236,7 +236,7 @@ create table Tc_shop_info (
 create table Tc_state_info (
     Id int identity(1,1) primary key,
     Statename nvarchar(50) not null default '',
-    Explain nvarchar(50) not null default '',
+    Explain nvarchar(200) not null default '',
     Shopid int not null default 0
 );
 
