@@ -45,19 +45,19 @@ namespace vallatro.DAL
         public static DataTable GetBySome(string name, string empNo, string state, DateTime startTime, DateTime endTime, string shopName)
         {
             string sql = "select c.*, u.uName, u.empNo, s.shopname from Tc_users_check c left join Tc_users_info u on c.uId = u.uId left join Tc_shop_info s on c.shopId = s.shopid where convert(varchar(10), c.toUpdate, 120) between convert(varchar(10), @startTime, 120) and convert(varchar(10), @endTime, 120)";
-            if (!string.IsNullOrEmpty(name))
+            if (name != "")
             {
                 sql += " and u.uName like '%' + @name + '%'";
             }
-            if (!string.IsNullOrEmpty(empNo))
+            if (empNo != "")
             {
                 sql += " and u.empNo like '%' + @empNo + '%'";
             }
-            if (!string.IsNullOrEmpty(state) && state != "全部")
+            if (state != "" && state != "全部")
             {
                 sql += " and c.state = @state";
             }
-            if (!string.IsNullOrEmpty(shopName) && shopName != "全部" && shopName != "管理中心")
+            if (shopName != "" && shopName != "全部" && shopName != "管理中心")
             {
                 sql += " and s.shopname = @shopName";
             }
