@@ -43,7 +43,7 @@ static class TSql
     static readonly Dictionary<string, string> DdlTypes = new(StringComparer.OrdinalIgnoreCase)
     {
         ["float"] = "DOUBLE", ["real"] = "FLOAT", ["datetime"] = "DATETIME(3)", ["smalldatetime"] = "DATETIME",
-        ["datetime2"] = "DATETIME(3)", ["bit"] = "TINYINT(1)", ["ntext"] = "LONGTEXT", ["text"] = "LONGTEXT",
+        ["datetime2"] = "DATETIME(3)", ["bit"] = "TINYINT(1)", ["tinyint"] = "TINYINT UNSIGNED", ["ntext"] = "LONGTEXT", ["text"] = "LONGTEXT",
         ["money"] = "DECIMAL(19,4)", ["image"] = "LONGBLOB", ["uniqueidentifier"] = "CHAR(36)"
     };
 

@@ -284,7 +284,8 @@ class TdsSession
             var type = Nullable.GetUnderlyingType(c.DataType ?? typeof(string)) ?? c.DataType ?? typeof(string);
             var column = new Column { Name = c.ColumnName ?? "", Precision = Math.Min(c.NumericPrecision ?? 18, 38), Scale = Math.Min(c.NumericScale ?? 0, 38) };
             if (type == typeof(bool)) column.Type = 'b';
-            else if (type == typeof(int) || type == typeof(long) || type == typeof(short) || type == typeof(sbyte) || type == typeof(byte)
+            else if (type == typeof(byte)) column.Type = 'y';
+            else if (type == typeof(int) || type == typeof(long) || type == typeof(short) || type == typeof(sbyte)
                 || type == typeof(uint) || type == typeof(ulong) || type == typeof(ushort)) column.Type = 'i';
             else if (type == typeof(decimal)) column.Type = column.Scale == 0 ? 'i' : 'm';
             else if (type == typeof(double) || type == typeof(float)) column.Type = 'f';
@@ -302,6 +303,7 @@ class TdsSession
             switch (Type)
             {
                 case 'b': w.Byte(0x68); w.Byte(1); break;
+                case 'y': w.Byte(0x26); w.Byte(1); break;
                 case 'i': w.Byte(0x26); w.Byte(4); break;
                 case 'l': w.Byte(0x26); w.Byte(8); break;
                 case 'f': w.Byte(0x6D); w.Byte(8); break;
@@ -321,6 +323,10 @@ class TdsSession
                 case 'b':
                     w.Byte((byte)(isNull ? 0 : 1));
                     if (!isNull) w.Byte((byte)(Convert.ToBoolean(value) ? 1 : 0));
+                    break;
+                case 'y':
+                    w.Byte((byte)(isNull ? 0 : 1));
+                    if (!isNull) w.Byte(Convert.ToByte(value));
                     break;
                 case 'i':
                     w.Byte((byte)(isNull ? 0 : 4));
