@@ -3,7 +3,7 @@ create table Tc_ShopDel (
     Shop_id nvarchar(50) not null default '',
     Shop_name nvarchar(50) not null default '',
     Shop_delNum int not null default 0,
-    Shop_delReason nvarchar(50) not null default '',
+    Shop_delReason nvarchar(500) not null default '',
     User_name nvarchar(50) not null default '',
     Branch_ID int not null default 0,
     Shop_delTime datetime
@@ -208,7 +208,7 @@ create table Tc_recharge_info (
 
 create table Tc_salary_info (
     Addtime datetime,
-    Id int not null default 0,
+    Id int identity(1,1) primary key,
     Uid int not null default 0,
     Gangwei decimal(18,2) not null default 0,
     Chuqin int not null default 0,
@@ -230,7 +230,7 @@ create table Tc_shop_info (
     Shopid int identity(1,1) primary key,
     Shopname nvarchar(50) not null default '',
     Shopnum nvarchar(50) not null default '',
-    Explain nvarchar(50) not null default ''
+    Explain nvarchar(500) not null default ''
 );
 
 create table Tc_state_info (
@@ -259,11 +259,11 @@ create table Tc_users_check (
 );
 
 create table Tc_users_class (
-    UId int identity(1,1) primary key,
-    CId int not null default 0,
+    UId int not null default 0,
+    CId int identity(1,1) primary key,
     ClassName nvarchar(50) not null default '',
     TypeId int not null default 0,
-    Remark nvarchar(50) not null default ''
+    Remark nvarchar(500) not null default ''
 );
 
 create table Tc_users_dk (
@@ -920,13 +920,13 @@ create table Tc_default_info (
 );
 
 create table Tc_dep_info (
-    Shopid int identity(1,1) primary key,
-    DepId int not null default 0,
+    Shopid int not null default 0,
+    DepId int identity(1,1) primary key,
     DepName nvarchar(50) not null default '',
     DepManager nvarchar(50) not null default '',
     DepPhone nvarchar(50) not null default '',
-    DepAddress nvarchar(50) not null default '',
-    Remark nvarchar(50) not null default ''
+    DepAddress nvarchar(200) not null default '',
+    Remark nvarchar(500) not null default ''
 );
 
 create table Tc_dobusiness_info (
@@ -1268,7 +1268,7 @@ create table tc_Department (
     Dt_ShortName nvarchar(50) not null default '',
     Dt_Manager nvarchar(50) not null default '',
     Dt_Phone nvarchar(50) not null default '',
-    Dt_Address nvarchar(50) not null default ''
+    Dt_Address nvarchar(200) not null default ''
 );
 
 create table Tc_favcard_info (
@@ -1316,10 +1316,10 @@ create table Tc_getsamll_info (
 );
 
 create table Tc_users_info (
-    Ufinger nvarchar(50) not null default '',
+    Ufinger nvarchar(max) not null default '',
     IsCoach nvarchar(50) not null default '',
     Isw nvarchar(50) not null default '',
-    UId int not null default 0,
+    UId int identity(1,1) primary key,
     UName nvarchar(50) not null default '',
     LoginName nvarchar(50) not null default '',
     UPass nvarchar(50) not null default '',
@@ -1332,7 +1332,7 @@ create table Tc_users_info (
     Age int not null default 0,
     Brithday datetime,
     Phone nvarchar(50) not null default '',
-    Address nvarchar(50) not null default '',
+    Address nvarchar(200) not null default '',
     Job nvarchar(50) not null default '',
     ClassId int not null default 0,
     IsAbw nvarchar(50) not null default '',
@@ -1360,7 +1360,7 @@ create table Tc_users_late (
 create table Tc_users_level (
     LevelName nvarchar(50) not null default '',
     Shopid int not null default 0,
-    LId int not null default 0,
+    LId int identity(1,1) primary key,
     BaseMoney float not null default 0
 );
 
@@ -1386,7 +1386,7 @@ create table Tc_users_rp (
     RpId int identity(1,1) primary key,
     UId int not null default 0,
     OperType nvarchar(50) not null default '',
-    Reason nvarchar(50) not null default '',
+    Reason nvarchar(500) not null default '',
     RpMoney nvarchar(50) not null default '',
     Oper nvarchar(50) not null default '',
     Opertime datetime,
