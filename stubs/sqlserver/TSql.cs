@@ -157,8 +157,11 @@ static class TSql
 
     static bool IsSpace(Token t) => t.Kind == Kind.Symbol && t.Value == " ";
 
-    public static string Translate(List<Token> statement, IDictionary<string, object> parameters)
+    [ThreadStatic] static ISet<string> dateColumns;
+
+    public static string Translate(List<Token> statement, IDictionary<string, object> parameters, ISet<string> dates = null)
     {
+        dateColumns = dates;
         var tokens = statement.Select(t => t.Kind == Kind.Variable ? Bind(t.Value, parameters) : t).ToList();
         var words = tokens.Where(t => !IsSpace(t)).Take(2).Select(t => t.Value.ToLowerInvariant()).ToArray();
         bool ddl = words.Length == 2 && (words[0] == "create" || words[0] == "alter") && words[1] == "table";
@@ -192,6 +195,7 @@ static class TSql
         public bool Operand;
         public bool Textual;
         public bool Literal;
+        public bool Date;
         public Item(string text, bool operand, bool textual = false, bool literal = false) { Text = text; Operand = operand; Textual = textual; Literal = literal; }
     }
 
@@ -252,13 +256,15 @@ static class TSql
             {
                 if (t.Kind == Kind.Word && Keywords.Contains(t.Value)) { items.Add(new Item(t.Value, false)); i++; continue; }
                 string name = ddl && solid == 2 && t.Kind == Kind.Word && DdlTypes.TryGetValue(t.Value, out string type) ? type : Name(t);
+                string last = t.Value;
                 i++;
                 while (IsSymbol(tokens, i, hi, ".") && i + 1 < hi && (tokens[i + 1].Kind == Kind.Word || tokens[i + 1].Kind == Kind.Quoted || tokens[i + 1].Value == "*"))
                 {
                     name += "." + Name(tokens[i + 1]);
+                    last = tokens[i + 1].Value;
                     i += 2;
                 }
-                items.Add(new Item(name, true));
+                items.Add(new Item(name, true) { Date = dateColumns != null && dateColumns.Contains(last) });
                 continue;
             }
             if (t.Kind == Kind.Text)
@@ -272,7 +278,7 @@ static class TSql
             {
                 int close = Match(tokens, i);
                 var inner = Range(tokens, i + 1, close, ddl);
-                items.Add(new Item("(" + inner.Text.Trim() + ")", true, inner.Textual, inner.Literal));
+                items.Add(new Item("(" + inner.Text.Trim() + ")", true, inner.Textual, inner.Literal) { Date = inner.Date });
                 i = close + 1;
                 continue;
             }
@@ -290,7 +296,7 @@ static class TSql
         if (limit != null) text.Append(" LIMIT " + limit);
         var solidItems = items.Where(x => x.Text != " ").ToList();
         bool single = solidItems.Count == 1;
-        return new Item(text.ToString(), true, single && solidItems[0].Textual, single && solidItems[0].Literal);
+        return new Item(text.ToString(), true, single && solidItems[0].Textual, single && solidItems[0].Literal) { Date = single && solidItems[0].Date };
     }
 
     static bool IsWordEdge(char c) => IsWordChar(c) || c == '\'' || c == '`';
@@ -326,6 +332,19 @@ static class TSql
                 if (chain.Any(x => x.Textual && x.Literal) || chain.All(x => x.Textual))
                 {
                     items[solid[k0]] = new Item("CONCAT(" + string.Join(", ", chain.Select(x => x.Text)) + ")", true, true, true);
+                    for (int k = solid[k0] + 1; k <= solid[end]; k++) items[k].Text = "";
+                }
+                else if (chain.Any(x => x.Date))
+                {
+                    string text = chain[0].Text;
+                    bool date = chain[0].Date;
+                    foreach (var term in chain.Skip(1))
+                    {
+                        if (date != term.Date) text = date ? "DATE_ADD(" + text + ", INTERVAL (" + term.Text + ") DAY)" : "DATE_ADD(" + term.Text + ", INTERVAL (" + text + ") DAY)";
+                        else text += " + " + term.Text;
+                        date |= term.Date;
+                    }
+                    items[solid[k0]] = new Item(text, true) { Date = true };
                     for (int k = solid[k0] + 1; k <= solid[end]; k++) items[k].Text = "";
                 }
             }
@@ -374,7 +393,7 @@ static class TSql
         switch (lower)
         {
             case "getdate":
-                return new Item("NOW(3)", true);
+                return new Item("NOW(3)", true) { Date = true };
             case "scope_identity":
                 return new Item("LAST_INSERT_ID()", true);
             case "newid":
@@ -409,7 +428,7 @@ static class TSql
                 }, true);
             case "dateadd":
                 string interval = Unit(Raw(tokens, args[0])) switch { "DAYOFYEAR" or "WEEKDAY" => "DAY", string unit => unit };
-                return new Item("DATE_ADD(" + A(2) + ", INTERVAL (" + A(1) + ") " + interval + ")", true);
+                return new Item("DATE_ADD(" + A(2) + ", INTERVAL (" + A(1) + ") " + interval + ")", true) { Date = true };
             case "convert":
                 return ConvertTo(tokens, args[0], A(1), args.Count > 2 ? int.Parse(Raw(tokens, args[2]), CultureInfo.InvariantCulture) : -1);
             case "cast":
@@ -466,6 +485,6 @@ static class TSql
             "uniqueidentifier" => "CHAR(36)",
             _ => throw new SqlError(243, "Type " + baseType + " is not a defined system type.")
         };
-        return new Item("CAST(" + x + " AS " + target + ")", true);
+        return new Item("CAST(" + x + " AS " + target + ")", true) { Date = target is "DATETIME(3)" or "DATE" };
     }
 }

@@ -21,6 +21,7 @@ class TdsSession
     readonly NetworkStream stream;
     readonly string socket;
     MySqlConnection db;
+    readonly HashSet<string> dates = new(StringComparer.OrdinalIgnoreCase);
     byte packetId;
 
     public TdsSession(TcpClient client, string socket)
@@ -138,6 +139,8 @@ class TdsSession
         try
         {
             db = MariaDb.Open(socket, database);
+            using var columns = new MySqlCommand("select distinct column_name from information_schema.columns where table_schema = database() and data_type in ('datetime', 'date')", db).ExecuteReader();
+            while (columns.Read()) dates.Add(columns.GetString(0));
         }
         catch (MySqlException)
         {
@@ -208,7 +211,7 @@ class TdsSession
         {
             foreach (var statement in TSql.Statements(sql))
             {
-                using var command = new MySqlCommand(TSql.Translate(statement, parameters), db);
+                using var command = new MySqlCommand(TSql.Translate(statement, parameters, dates), db);
                 using var reader = command.ExecuteReader();
                 do
                 {
