@@ -372,15 +372,15 @@ create table Tc_member_abw (
     MemberId int not null default 0
 );
 
-create table Tc_member_card (
-    CardId int identity(1,1) primary key,
+create table tc_member_card (
+    cardId int identity(1,1) primary key,
     Name nvarchar(50) not null default '',
-    UId nvarchar(50) not null default '',
+    uId nvarchar(50) not null default '',
     CardName nvarchar(50) not null default '',
     ShortCardName nvarchar(50) not null default '',
     CardIndex nvarchar(50) not null default '',
     CardPassWord nvarchar(50) not null default '',
-    CardTypeId int not null default 0,
+    cardTypeId int not null default 0,
     CardType nvarchar(50) not null default '',
     CardCash float not null default 0,
     CardStatus nvarchar(50) not null default '',
@@ -400,84 +400,90 @@ create table Tc_member_card (
     TransferDate datetime,
     VacLeftDays nvarchar(50) not null default '',
     PresentMoney float not null default 0,
-    MemberId int not null default 0,
-    SumUp float not null default 0,
+    memberId int not null default 0,
+    sumUp float not null default 0,
     CardState int not null default 0,
     ShopNum int not null default 0,
     Discount float not null default 0,
     DiscountPrice float not null default 0,
-    CardDay int not null default 0,
-    Ptid nvarchar(50) not null default '',
-    Outtime datetime,
-    Zsts int not null default 0,
-    Zscs int not null default 0,
-    Bankamoney float not null default 0,
-    Daofangcount int not null default 0,
-    fingerinfo nvarchar(50) not null default '',
-    Mainsupcard nvarchar(50) not null default '',
-    Maincardnum nvarchar(50) not null default '',
-    Originalsalername1 nvarchar(50) not null default '',
-    Consumption nvarchar(50) not null default ''
+    Consumption nvarchar(50) not null default '',
+    cardday int not null default 0,
+    ptid nvarchar(50) not null default '',
+    outtime datetime,
+    zsts int not null default 0,
+    zscs int not null default 0,
+    bankamoney float not null default 0,
+    daofangcount int not null default 0,
+    finger nvarchar(max) not null default '',
+    mainsupcard nvarchar(50) not null default '',
+    maincardnum nvarchar(50) not null default '',
+    Originalsalername nvarchar(50) not null default ''
 );
 
 create table Tc_member_class (
-    Activetime datetime,
-    Endtime datetime,
-    Validday int not null default 0,
-    State nvarchar(50) not null default '',
-    Preactivetime datetime,
-    Kcremark nvarchar(50) not null default '',
-    Remark nvarchar(50) not null default '',
-    Ptsourceid int not null default 0,
-    Numcount int not null default 0,
-    Addtime datetime,
-    Mcid int not null default 0,
-    Pid int not null default 0,
-    Uid int not null default 0,
-    Csumprice decimal(18,2) not null default 0,
-    Mcname nvarchar(50) not null default '',
-    Mcnum int not null default 0,
-    Shopid int not null default 0,
-    Ncclssid int not null default 0,
-    Buyprice float not null default 0,
-    Saleuid int not null default 0,
-    Pname nvarchar(50) not null default ''
+    mcid int identity(1,1) primary key,
+    mcname nvarchar(100) not null default '',
+    mcnum int not null default 0,
+    shopid int not null default 0,
+    ncclssid int not null default 0,
+    csumprice decimal(18,2) not null default 0,
+    pid int not null default 0,
+    uid int not null default 0,
+    ptsourceid int not null default 0,
+    numcount int not null default 0,
+    addtime datetime,
+    activetime datetime,
+    endtime datetime,
+    validday int not null default 0,
+    state nvarchar(50) not null default '',
+    preactivetime datetime,
+    kcremark nvarchar(500) not null default '',
+    remark nvarchar(500) not null default '',
+    buyprice float not null default 0,
+    saleuid int not null default 0,
+    pname nvarchar(100) not null default ''
 );
 
 create table Tc_member_image (
-    ImId int identity(1,1) primary key,
-    Name nvarchar(50) not null default '',
-    ShortName nvarchar(50) not null default '',
-    Memberid int not null default 0
+    imId int identity(1,1) primary key,
+    name nvarchar(100) not null default '',
+    shortName nvarchar(50) not null default '',
+    memberid int not null default 0,
+    picbuf varbinary(max)
 );
 
-create table Tc_member_info (
-    Sourcename nvarchar(50) not null default '',
-    Mid int not null default 0,
-    Clientid int not null default 0,
-    Sourceid int not null default 0,
-    Interid int not null default 0,
+create table tc_member_info (
+    mid int identity(1,1) primary key,
+    clientid int not null default 0,
+    sourceid int not null default 0,
+    interid int not null default 0,
     Name nvarchar(50) not null default '',
     ShortName nvarchar(50) not null default '',
-    Sex nvarchar(50) not null default '',
+    Sex nvarchar(10) not null default '',
     Age nvarchar(50) not null default '',
-    Birdthday nvarchar(50) not null default '',
+    Birdthday nvarchar(20) not null default '',
     InDate datetime,
     Phone nvarchar(50) not null default '',
-    IfAcceptMsg nvarchar(50) not null default '',
-    Integral float not null default 0,
-    Address nvarchar(50) not null default '',
-    Postnum nvarchar(50) not null default '',
-    Adescribe nvarchar(50) not null default '',
+    IfAcceptMsg nvarchar(10) not null default '',
+    integral float not null default 0,
+    Address nvarchar(200) not null default '',
+    Postnum nvarchar(20) not null default '',
+    adescribe nvarchar(500) not null default '',
     TotalIntegral nvarchar(50) not null default '',
     Mobile nvarchar(50) not null default '',
-    Email nvarchar(50) not null default '',
+    Email nvarchar(100) not null default '',
     Century nvarchar(50) not null default '',
     MsgTime datetime,
-    Mimage nvarchar(50) not null default ''
+    Mimage nvarchar(200) not null default ''
 );
 
-create table Tc_member_leave (
+create table Locker_name (
+    lockerid int identity(1,1) primary key,
+    lockername nvarchar(50) not null default '',
+    locker_user nvarchar(50) not null default ''
+);
+
+create table tc_member_leave (
     Id int identity(1,1) primary key,
     Name nvarchar(50) not null default '',
     AssCardNum nvarchar(50) not null default '',
@@ -491,17 +497,17 @@ create table Tc_member_leave (
     PauseStartDate nvarchar(50) not null default '',
     PauseEndDate nvarchar(50) not null default '',
     CancelDate nvarchar(50) not null default '',
-    Remarks nvarchar(50) not null default ''
+    Remarks nvarchar(500) not null default ''
 );
 
 create table Tc_member_process (
-    Oper int identity(1,1) primary key,
-    Id int not null default 0,
+    Id int identity(1,1) primary key,
+    Oper int not null default 0,
     ClassId int not null default 0,
     Classnum int not null default 0,
     Addtime datetime,
     Calltype int not null default 0,
-    Remark nvarchar(50) not null default '',
+    Remark nvarchar(500) not null default '',
     Cardindex nvarchar(50) not null default ''
 );
 
@@ -630,6 +636,7 @@ create table Tc_Chargeback_Log (
 );
 
 create table Tc_client_message (
+    Clientid int not null primary key,
     Qitamoney nvarchar(50) not null default '',
     Yinhakamoney nvarchar(50) not null default '',
     Zhipiaomoney nvarchar(50) not null default '',
@@ -639,7 +646,7 @@ create table Tc_client_message (
     Shiyingfw nvarchar(50) not null default '',
     Tijiaoren nvarchar(50) not null default '',
     Jihuofangshi nvarchar(50) not null default '',
-    Cardremark nvarchar(50) not null default '',
+    Cardremark nvarchar(500) not null default '',
     Company nvarchar(50) not null default '',
     Guoji nvarchar(50) not null default '',
     Tjmembercard nvarchar(50) not null default '',
@@ -649,7 +656,7 @@ create table Tc_client_message (
     Qqmsn nvarchar(50) not null default '',
     Ccardindex nvarchar(50) not null default '',
     Ccardfaceindex nvarchar(50) not null default '',
-    Shenheyijian nvarchar(50) not null default '',
+    Shenheyijian nvarchar(500) not null default '',
     Shenhetime datetime,
     Htcardstate int not null default 0,
     Hetongid nvarchar(50) not null default '',
@@ -660,7 +667,6 @@ create table Tc_client_message (
     Ccardstate int not null default 0,
     Xjpd nvarchar(50) not null default '',
     Dlyx nvarchar(50) not null default '',
-    Clientid int not null default 0,
     Name nvarchar(50) not null default '',
     Sex nvarchar(50) not null default '',
     Birthday nvarchar(50) not null default '',
@@ -668,13 +674,13 @@ create table Tc_client_message (
     Phone nvarchar(50) not null default '',
     Credentials nvarchar(50) not null default '',
     Code nvarchar(50) not null default '',
-    Address nvarchar(50) not null default '',
-    Remark nvarchar(50) not null default '',
+    Address nvarchar(200) not null default '',
+    Remark nvarchar(500) not null default '',
     Cardtypeid int not null default 0,
     Quote nvarchar(50) not null default '',
     Sourceid int not null default 0,
     Tracktime nvarchar(50) not null default '',
-    Trackdscription nvarchar(50) not null default '',
+    Trackdscription nvarchar(500) not null default '',
     Shopid int not null default 0,
     Uid int not null default 0,
     Yuanshimoney nvarchar(50) not null default '',
@@ -683,8 +689,8 @@ create table Tc_client_message (
 );
 
 create table Tc_Exercise_intention (
-    Intername nvarchar(50) not null default '',
-    Interid int not null default 0
+    Interid int identity(1,1) primary key,
+    Intername nvarchar(50) not null default ''
 );
 
 create table Tc_allbuy_info (
@@ -838,13 +844,13 @@ create table Tc_client_info (
     Phone nvarchar(50) not null default '',
     Credentials nvarchar(50) not null default '',
     Code nvarchar(50) not null default '',
-    Address nvarchar(50) not null default '',
-    Remark nvarchar(50) not null default '',
+    Address nvarchar(200) not null default '',
+    Remark nvarchar(500) not null default '',
     Cardtypeid int not null default 0,
     Quote nvarchar(50) not null default '',
     Sourceid int not null default 0,
     Tracktime nvarchar(50) not null default '',
-    Trackdscription nvarchar(50) not null default '',
+    Trackdscription nvarchar(500) not null default '',
     Shopid int not null default 0,
     Uid int not null default 0,
     Cmoney float not null default 0,
@@ -855,7 +861,7 @@ create table Tc_client_info (
     Shenhetime datetime,
     Tijiaotime datetime,
     Hetongid nvarchar(50) not null default '',
-    Shenheyijian nvarchar(50) not null default '',
+    Shenheyijian nvarchar(500) not null default '',
     Ccardindex nvarchar(50) not null default '',
     Ccardfaceindex nvarchar(50) not null default '',
     Xjpd nvarchar(50) not null default '',
@@ -1032,17 +1038,19 @@ create table tc_coach_contract (
     Saleuid int not null default 0
 );
 
-create table Tc_Health_position_detail (
+create table tc_Health_position_detail (
     Id int identity(1,1) primary key,
     Name nvarchar(50) not null default '',
-    Xlap nvarchar(50) not null default '',
-    Positiontype int not null default 0
+    Xlap nvarchar(max) not null default '',
+    Positiontype int not null default 0,
+    shopid int not null default 0
 );
 
-create table Tc_Health_position_train (
+create table tc_Health_position_train (
     Id int identity(1,1) primary key,
     Bw nvarchar(50) not null default '',
-    Type int not null default 0
+    Type int not null default 0,
+    shopid int not null default 0
 );
 
 create table Tc_Intefral_info (
