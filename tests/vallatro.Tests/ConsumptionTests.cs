@@ -63,6 +63,7 @@ namespace vallatro.Tests
         [Fact]
         public void SaleReportsOfTheManagerSumTheLinesOfRefundedAndSettledBills()
         {
+            Clear(98003);
             Tc_consume_info bill = NewBill(98003, "K98003", "A98003", new DateTime(2026, 8, 5, 9, 0, 0));
             bill.Shopname = "店98003";
             bill.Casher = "收银98003";
@@ -116,13 +117,16 @@ namespace vallatro.Tests
         [Fact]
         public void SalesReportsFilterByFilledFieldsAndGroupTheLines()
         {
+            Clear(98005);
             Tc_consume_info bill = NewBill(98005, "K98005", "A98005", new DateTime(2026, 8, 7, 9, 0, 0));
             bill.Name = "金卡98005";
             bill = Tc_consume_infoManager.AddTc_consume_info(bill);
             Tc_allbuy_infoManager.AddTc_allbuy_info(NewLine(bill, 98051, "矿泉水", "商品", 2, "3"));
             Tc_allbuy_infoManager.AddTc_allbuy_info(NewLine(bill, 98051, "矿泉水", "商品", 1, "3"));
             Tc_allbuy_infoManager.AddTc_allbuy_info(NewLine(bill, 98052, "游泳", "项目", 1, "40"));
-            DBHelper.ExecuteCommand("insert into tc_member_card (cardIndex, cardTypeId) values ('K98005', 98005)");
+            Tc_member_card card = MemberCardTests.NewCard(0, "K98005", 98005, new DateTime(2027, 8, 7));
+            card.CardTypeId = 98005;
+            Tc_member_cardManager.ModifyTc_member_card(card);
             Tc_goods_info none = new Tc_goods_info();
             Tc_goods_info water = new Tc_goods_info();
             water.GoodsName = "泉水";
@@ -145,6 +149,12 @@ namespace vallatro.Tests
             Assert.Equal(3, Tc_allbuy_infoManager.GetEntertain("98005", new DateTime(2026, 8, 7), new DateTime(2026, 8, 8), "98005", "").Rows.Count);
             Assert.Equal(0, Tc_allbuy_infoManager.GetEntertain("98006", new DateTime(2026, 8, 7), new DateTime(2026, 8, 8), "98005", "").Rows.Count);
             Assert.Equal(2, Tc_allbuy_infoManager.GetEntertainTuxing("", new DateTime(2026, 8, 7), new DateTime(2026, 8, 8), "98005", "操作98005").Rows.Count);
+        }
+
+        private static void Clear(int shopid)
+        {
+            SqlParameter shop = new SqlParameter("@shopid", shopid);
+            DBHelper.ExecuteCommand("delete from tc_allbuy_info where shopid = @shopid; delete from tc_consume_info where shopid = @shopid; delete from tc_money_type where shopid = @shopid; delete from tc_member_card where shopNum = @shopid", shop);
         }
 
         private static Tc_consume_info NewBill(int shopid, string card, string adescribe, DateTime open)

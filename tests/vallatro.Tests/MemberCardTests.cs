@@ -78,7 +78,7 @@ namespace vallatro.Tests
 
             DataTable sold = Cards.GetBySomes(96101, new DateTime(2026, 1, 31), new DateTime(2026, 2, 2));
             Assert.Contains(sold.Select(), r => (int)r["cardId"] == card.CardId && (string)r["Phone"] == m.Phone);
-            Assert.Equal(0, Cards.GetBySomes(96101, new DateTime(2026, 3, 1), new DateTime(2026, 4, 1)).Select("cardId = " + card.CardId).Length);
+            Assert.Empty(Cards.GetBySomes(96101, new DateTime(2026, 3, 1), new DateTime(2026, 4, 1)).Select("cardId = " + card.CardId));
 
             Cards.DeleteTc_member_cardById(card.CardId);
             Assert.Null(Cards.GetByCardIndex(card.CardIndex));
