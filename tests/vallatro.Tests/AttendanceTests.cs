@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using vallatro.BLL;
-using vallatro.DAL;
 using vallatro.Models;
 using Xunit;
 
@@ -35,10 +33,12 @@ namespace vallatro.Tests
         [Fact]
         public void AttendanceSearchFiltersByNameEmpNoStateDaysAndShop()
         {
-            DBHelper.ExecuteCommand("insert into Tc_shop_info (shopname) values (N'考勤店95010')");
-            int shopId = (int)DBHelper.GetDataSet("select shopid from Tc_shop_info where shopname = N'考勤店95010'").Rows[0][0];
-            DBHelper.ExecuteCommand("insert into Tc_users_info (uName, empNo) values (N'考勤员95010', 'E95010')");
-            int uId = (int)DBHelper.GetDataSet("select uId from Tc_users_info where empNo = 'E95010'").Rows[0][0];
+            Tc_shop_info shop = Tc_shop_infoManager.AddTc_shop_info(new Tc_shop_info { Shopname = "考勤店95010", Shopnum = "S95010", Explain = "" });
+            int shopId = shop.Shopid;
+            Tc_users_info user = StaffTests.NewUser("E95010", shopId, 3, new DateTime(2026, 1, 5));
+            user.UName = "考勤员95010";
+            Tc_users_infoManager.ModifyTc_users_info(user);
+            int uId = user.UId;
             Tc_users_check first = Tc_users_checkManager.AddTc_users_check(NewCheck(uId, shopId, "正常", new DateTime(2026, 3, 2, 8, 55, 0)));
             Tc_users_check second = Tc_users_checkManager.AddTc_users_check(NewCheck(uId, shopId, "迟到", new DateTime(2026, 3, 3, 9, 20, 0)));
             DateTime from = new DateTime(2026, 3, 2);
@@ -59,8 +59,8 @@ namespace vallatro.Tests
 
             Tc_users_checkManager.DeleteTc_users_check(first);
             Tc_users_checkManager.DeleteTc_users_check(second);
-            DBHelper.ExecuteCommand("delete from Tc_users_info where empNo = 'E95010'");
-            DBHelper.ExecuteCommand("delete from Tc_shop_info where shopid = @shopid", new SqlParameter("@shopid", shopId));
+            Tc_users_infoManager.DeleteTc_users_info(user);
+            Tc_shop_infoManager.DeleteTc_shop_info(shop);
         }
 
         [Fact]

@@ -136,10 +136,10 @@ namespace vallatro.Tests
             string phone = "137" + Run;
             Tc_member_info m = NewMember("条件" + Run, phone);
             Tc_member_card card = NewCard(m.Mid, "96" + Run + "4", 96103, DateTime.Today.AddDays(10));
-            int uid = 96000 + (int)(card.CardId % 900);
-            DBHelper.ExecuteCommand("delete from tc_users_info where UId = " + uid);
-            DBHelper.ExecuteCommand("insert into tc_users_info (UId, UName, LoginName, ShopId) values (" + uid + ", '李', 'li', 96103)");
-            card.UId = uid.ToString();
+            Tc_users_info seller = StaffTests.NewUser("E96103" + Run, 96103, 3, new DateTime(2026, 1, 5));
+            seller.UName = "李";
+            Tc_users_infoManager.ModifyTc_users_info(seller);
+            card.UId = seller.UId.ToString();
             Cards.ModifyTc_member_card(card);
 
             DataTable all = Cards.GetCardCondition(96103, "年卡", "未激活", "条件" + Run, card.CardFaceIndex, phone.Substring(7), m.Age, "主卡");
@@ -159,7 +159,7 @@ namespace vallatro.Tests
             Assert.Single(Members.GetAllList("", m.Age, phone.Substring(7), "会员96", "96103"), c => c.CardId == card.CardId);
             Assert.Empty(Members.GetAllList(card.CardIndex, "", "0000", "", "96103"));
 
-            DBHelper.ExecuteCommand("delete from tc_users_info where UId = " + uid);
+            Tc_users_infoManager.DeleteTc_users_info(seller);
             Cards.DeleteTc_member_card(card);
             Members.DeleteTc_member_info(m);
         }
