@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
@@ -47,6 +48,21 @@ namespace vallatro.DAL
                 cmd.Parameters.Clear();
                 return result;
             }
+        }
+
+        public static bool IsFilled(object value)
+        {
+            return value != null && !"".Equals(value) && !"全部".Equals(value) && !"--请选择--".Equals(value) && !0.Equals(value);
+        }
+
+        public static string Filter(List<SqlParameter> values, string condition, string name, object value)
+        {
+            if (!IsFilled(value))
+            {
+                return "";
+            }
+            values.Add(new SqlParameter(name, value));
+            return " and " + condition;
         }
 
         public static string Reverse(string value)

@@ -123,31 +123,21 @@ namespace vallatro.DAL
         {
             List<SqlParameter> para = new List<SqlParameter>();
             string sql = select + " from Tc_allbuy_info buy inner join Tc_consume_info con on buy.fileid = con.conId";
-            string card = And(para, "card.cardTypeId = @cardTypeId", "@cardTypeId", cardTypeId);
+            string card = DBHelper.Filter(para, "card.cardTypeId = @cardTypeId", "@cardTypeId", cardTypeId);
             if (card != "")
             {
                 sql += " inner join Tc_member_card card on card.cardIndex = con.membercard";
             }
             sql += " where 1=1" + card
-                + And(para, "buy.buyname like '%' + @buyname + '%'", "@buyname", buyname)
-                + And(para, "buy.sellId = @sellId", "@sellId", sellId)
-                + And(para, "buy.buytype = @buytype", "@buytype", buytype)
-                + And(para, "buy.buyoper = @buyoper", "@buyoper", oper)
-                + And(para, "con.name = @cardname", "@cardname", cardname)
-                + And(para, "buy.buystime >= @startTime", "@startTime", startTime)
-                + And(para, "buy.buystime <= @endTime", "@endTime", endTime)
-                + And(para, "buy.shopid = @shopid", "@shopid", shopid);
+                + DBHelper.Filter(para, "buy.buyname like '%' + @buyname + '%'", "@buyname", buyname)
+                + DBHelper.Filter(para, "buy.sellId = @sellId", "@sellId", sellId)
+                + DBHelper.Filter(para, "buy.buytype = @buytype", "@buytype", buytype)
+                + DBHelper.Filter(para, "buy.buyoper = @buyoper", "@buyoper", oper)
+                + DBHelper.Filter(para, "con.name = @cardname", "@cardname", cardname)
+                + DBHelper.Filter(para, "buy.buystime >= @startTime", "@startTime", startTime)
+                + DBHelper.Filter(para, "buy.buystime <= @endTime", "@endTime", endTime)
+                + DBHelper.Filter(para, "buy.shopid = @shopid", "@shopid", shopid);
             return DBHelper.GetDataSet(sql + tail, para.ToArray());
-        }
-
-        private static string And(List<SqlParameter> para, string condition, string name, object value)
-        {
-            if (value == null || "".Equals(value) || "全部".Equals(value) || "--请选择--".Equals(value) || 0.Equals(value))
-            {
-                return "";
-            }
-            para.Add(new SqlParameter(name, value));
-            return " and " + condition;
         }
 
         private static IList<Tc_allbuy_info> GetTc_allbuy_infosBySql(string sql, params SqlParameter[] values)

@@ -89,19 +89,9 @@ namespace vallatro.DAL
             values.Add(new SqlParameter("@startTime", startTime.Date));
             values.Add(new SqlParameter("@endTime", endTime.Date.AddDays(1)));
             return " where i.ShopId = @ShopId and i.InStatus = 1 and i.InDate >= @startTime and i.InDate < @endTime"
-                + GetFilter(" and g.TypeName = @goodstype", "@goodstype", goodstype, values)
-                + GetFilter(" and i.InMan = @username", "@username", username, values)
-                + GetFilter(" and i.GoodsName like '%' + @goodsname + '%'", "@goodsname", goodsname, values);
-        }
-
-        private static string GetFilter(string condition, string name, string value, List<SqlParameter> values)
-        {
-            if (string.IsNullOrEmpty(value) || value == "全部" || value == "--请选择--")
-            {
-                return "";
-            }
-            values.Add(new SqlParameter(name, value));
-            return condition;
+                + DBHelper.Filter(values, "g.TypeName = @goodstype", "@goodstype", goodstype)
+                + DBHelper.Filter(values, "i.InMan = @username", "@username", username)
+                + DBHelper.Filter(values, "i.GoodsName like '%' + @goodsname + '%'", "@goodsname", goodsname);
         }
 
         private static IList<Tc_goods_in> GetTc_goods_insBySql(string sql, params SqlParameter[] values)

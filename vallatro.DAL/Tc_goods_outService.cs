@@ -11,8 +11,8 @@ namespace vallatro.DAL
         public static DataTable GetBySome(Tc_goods_info info, string startTime, string endTime, int shopId, string oper, string typename)
         {
             List<SqlParameter> values = new List<SqlParameter>();
-            DateTime start = IsFilled(startTime) ? Convert.ToDateTime(startTime) : new DateTime(1753, 1, 1);
-            DateTime end = IsFilled(endTime) ? Convert.ToDateTime(endTime) : new DateTime(9999, 12, 30);
+            DateTime start = DBHelper.IsFilled(startTime) ? Convert.ToDateTime(startTime) : new DateTime(1753, 1, 1);
+            DateTime end = DBHelper.IsFilled(endTime) ? Convert.ToDateTime(endTime) : new DateTime(9999, 12, 30);
             string sql = "select o.*, g.TypeName" + GetFromWhere(info.GoodsName, start, end, shopId, oper, typename, "", values) + " order by o.OutDate desc";
             return DBHelper.GetDataSet(sql, values.ToArray());
         }
@@ -86,25 +86,10 @@ namespace vallatro.DAL
             values.Add(new SqlParameter("@startTime", startTime.Date));
             values.Add(new SqlParameter("@endTime", endTime.Date.AddDays(1)));
             return " from Tc_goods_out o left join Tc_goods_info g on g.GiId = o.GiId left join Tc_goods_provider p on p.ProId = o.ProId where o.ShopId = @ShopId and o.OutStatus = 1 and o.OutDate >= @startTime and o.OutDate < @endTime"
-                + GetFilter(" and o.GoodsName like '%' + @goodsname + '%'", "@goodsname", goodsname, values)
-                + GetFilter(" and o.OutMan = @oper", "@oper", oper, values)
-                + GetFilter(" and g.TypeName = @typename", "@typename", typename, values)
-                + GetFilter(" and p.ProName = @pro", "@pro", pro, values);
-        }
-
-        private static string GetFilter(string condition, string name, string value, List<SqlParameter> values)
-        {
-            if (!IsFilled(value))
-            {
-                return "";
-            }
-            values.Add(new SqlParameter(name, value));
-            return condition;
-        }
-
-        private static bool IsFilled(string value)
-        {
-            return !string.IsNullOrEmpty(value) && value != "全部" && value != "--请选择--";
+                + DBHelper.Filter(values, "o.GoodsName like '%' + @goodsname + '%'", "@goodsname", goodsname)
+                + DBHelper.Filter(values, "o.OutMan = @oper", "@oper", oper)
+                + DBHelper.Filter(values, "g.TypeName = @typename", "@typename", typename)
+                + DBHelper.Filter(values, "p.ProName = @pro", "@pro", pro);
         }
 
         private static IList<Tc_goods_out> GetTc_goods_outsBySql(string sql, params SqlParameter[] values)

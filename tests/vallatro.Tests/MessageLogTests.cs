@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using vallatro.BLL;
-using vallatro.DAL;
 using vallatro.Models;
 using Xunit;
 
@@ -123,10 +121,7 @@ namespace vallatro.Tests
         [Fact]
         public void AllMembersMsgJoinsThisYearsSmsAndMembersWithout()
         {
-            string insert = "insert into tc_member_info (Name, Phone) values (@name, @phone)";
-            DBHelper.ExecuteCommand(insert, new SqlParameter("@name", "短信92001"), new SqlParameter("@phone", "13992000031"));
-            DBHelper.ExecuteCommand(insert, new SqlParameter("@name", "短信92002"), new SqlParameter("@phone", "13992000032"));
-            DBHelper.ExecuteCommand(insert, new SqlParameter("@name", "短信92003"), new SqlParameter("@phone", "13992000033"));
+            Tc_member_info[] members = { MemberCardTests.NewMember("短信92001", "13992000031"), MemberCardTests.NewMember("短信92002", "13992000032"), MemberCardTests.NewMember("短信92003", "13992000033") };
             Tc_MobileSend sent = Tc_MobileSendManager.AddTc_MobileSend(Sms("13992000031", "生日,1", ThisYear));
             Tc_MobileSend old = Tc_MobileSendManager.AddTc_MobileSend(Sms("13992000033", "生日,1", LastYear));
 
@@ -141,7 +136,7 @@ namespace vallatro.Tests
 
             Tc_MobileSendManager.DeleteTc_MobileSend(sent);
             Tc_MobileSendManager.DeleteTc_MobileSend(old);
-            DBHelper.ExecuteCommand("delete from tc_member_info where Phone like '139920000%'");
+            Array.ForEach(members, Tc_member_infoManager.DeleteTc_member_info);
         }
 
         [Fact]

@@ -37,8 +37,8 @@ namespace vallatro.Tests
         public void CommissionTotalCountsTheEmployeesPushesOfThatMonth()
         {
             Tc_users_info user = StaffTests.NewUser("E94210", 94210, 3, new DateTime(2025, 1, 1));
-            DBHelper.ExecuteCommand("insert into tc_push_info (pushType, thePer) values ('提成94210', '12.5')");
-            int piId = (int)DBHelper.GetDataSet("select piId from tc_push_info where pushType = '提成94210'").Rows[0][0];
+            Tc_push_info push = Tc_push_infoManager.AddTc_push_info(new Tc_push_info { PushType = "提成94210", ThePer = "12.5" });
+            int piId = push.PiId;
             Tc_users_push[] pushes = { AddPush(user.UId, piId, new DateTime(2026, 3, 5)), AddPush(user.UId, piId, new DateTime(2026, 3, 28)), AddPush(user.UId, piId, new DateTime(2026, 4, 1)) };
             Assert.Equal(25.0, Tc_users_pushManager.GetBySome("E94210", "2026", "3"));
             Assert.Equal(12.5, Tc_users_pushManager.GetBySome("E94210", "2026", "4"));
@@ -50,7 +50,7 @@ namespace vallatro.Tests
             Assert.Contains(Tc_users_pushManager.GetAllTc_users_pushes(), p => p.PushId == pushes[2].PushId);
             Array.ForEach(pushes, Tc_users_pushManager.DeleteTc_users_push);
             Assert.Null(Tc_users_pushManager.GetTc_users_pushByPushId(pushes[0].PushId));
-            DBHelper.ExecuteCommand("delete from tc_push_info where pushType = '提成94210'");
+            Tc_push_infoManager.DeleteTc_push_info(push);
             Tc_users_infoManager.DeleteTc_users_info(user);
         }
 
