@@ -49,14 +49,17 @@ namespace vallatro.Tests
             Tc_member_info born = NewMember("生日" + Run, "136" + Run, DateTime.Today.AddYears(-30).ToString("yyyy-MM-dd"));
             Tc_member_info other = NewMember("他日" + Run, "134" + Run, DateTime.Today.AddYears(-30).AddDays(1).ToString("yyyy-MM-dd"));
             Tc_member_card ends = NewCard(other.Mid, "96" + Run + "5", 96105, DateTime.Today.AddHours(20));
+            Tc_member_card nextMonth = NewCard(born.Mid, "96" + Run + "4", 96105, DateTime.Today.AddMonths(1));
 
             Assert.Contains(Members._GetMembersByBirthDay(0, 1), x => x.Mid == born.Mid);
             Assert.DoesNotContain(Members._GetMembersByBirthDay(0, 1), x => x.Mid == other.Mid);
             Assert.Contains(Members._GetMembersByBirthDay(1, 1), x => x.Mid == other.Mid);
             Assert.Contains(Members._GetMembersByCards(0, 1), x => x.Mid == other.Mid);
             Assert.DoesNotContain(Members._GetMembersByCards(0, 1), x => x.Mid == born.Mid);
+            Assert.Contains(Members._GetMembersByCards(1, 2), x => x.Mid == born.Mid);
 
             Cards.DeleteTc_member_card(ends);
+            Cards.DeleteTc_member_card(nextMonth);
             Members.DeleteTc_member_info(born);
             Members.DeleteTc_member_info(other);
         }

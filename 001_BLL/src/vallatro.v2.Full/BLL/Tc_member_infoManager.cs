@@ -344,7 +344,7 @@ namespace vallatro.BLL
                     dateStr = System.DateTime.Now.AddMonths(time).ToString("yyyy-MM-dd");
                 }
 
-                SQL = "select * from tc_member_info where mid in ( select memberId from tc_member_card where datepart(year,enddate)=datepart(year,getDate()) and datepart(month,enddate)= substring('" + dateStr + "',6,2)  and datepart(day,enddate)= substring('" + dateStr + "',9,2) )";
+                SQL = "select * from tc_member_info where mid in ( select memberId from tc_member_card where datepart(year,enddate)= substring('" + dateStr + "',1,4) and datepart(month,enddate)= substring('" + dateStr + "',6,2)  and datepart(day,enddate)= substring('" + dateStr + "',9,2) )";
                 return Tc_member_infoService.GetTc_member_infosBySql(SQL);
             }
             catch (Exception)
