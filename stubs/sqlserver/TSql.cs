@@ -158,10 +158,12 @@ static class TSql
     static bool IsSpace(Token t) => t.Kind == Kind.Symbol && t.Value == " ";
 
     [ThreadStatic] static ISet<string> dateColumns;
+    [ThreadStatic] static ISet<string> numberColumns;
 
-    public static string Translate(List<Token> statement, IDictionary<string, object> parameters, ISet<string> dates = null)
+    public static string Translate(List<Token> statement, IDictionary<string, object> parameters, ISet<string> dates = null, ISet<string> numbers = null)
     {
         dateColumns = dates;
+        numberColumns = numbers;
         var tokens = statement.Select(t => t.Kind == Kind.Variable ? Bind(t.Value, parameters) : t).ToList();
         var words = tokens.Where(t => !IsSpace(t)).Take(2).Select(t => t.Value.ToLowerInvariant()).ToArray();
         bool ddl = words.Length == 2 && (words[0] == "create" || words[0] == "alter") && words[1] == "table";
@@ -196,6 +198,7 @@ static class TSql
         public bool Textual;
         public bool Literal;
         public bool Date;
+        public bool Number;
         public Item(string text, bool operand, bool textual = false, bool literal = false) { Text = text; Operand = operand; Textual = textual; Literal = literal; }
     }
 
@@ -264,7 +267,7 @@ static class TSql
                     last = tokens[i + 1].Value;
                     i += 2;
                 }
-                items.Add(new Item(name, true) { Date = dateColumns != null && dateColumns.Contains(last) });
+                items.Add(new Item(name, true) { Date = dateColumns != null && dateColumns.Contains(last), Number = numberColumns != null && numberColumns.Contains(last) });
                 continue;
             }
             if (t.Kind == Kind.Text)
@@ -273,12 +276,12 @@ static class TSql
                 i++;
                 continue;
             }
-            if (t.Kind == Kind.Number || t.Kind == Kind.Raw) { items.Add(new Item(t.Value, true)); i++; continue; }
+            if (t.Kind == Kind.Number || t.Kind == Kind.Raw) { items.Add(new Item(t.Value, true) { Number = t.Kind == Kind.Number && !t.Value.StartsWith("0x", StringComparison.OrdinalIgnoreCase) }); i++; continue; }
             if (t.Value == "(")
             {
                 int close = Match(tokens, i);
                 var inner = Range(tokens, i + 1, close, ddl);
-                items.Add(new Item("(" + inner.Text.Trim() + ")", true, inner.Textual, inner.Literal) { Date = inner.Date });
+                items.Add(new Item("(" + inner.Text.Trim() + ")", true, inner.Textual, inner.Literal) { Date = inner.Date, Number = inner.Number });
                 i = close + 1;
                 continue;
             }
@@ -287,6 +290,7 @@ static class TSql
         }
         string limit = Top(items);
         Concatenate(items);
+        CompareDates(items);
         var text = new StringBuilder();
         foreach (var item in items)
         {
@@ -296,7 +300,7 @@ static class TSql
         if (limit != null) text.Append(" LIMIT " + limit);
         var solidItems = items.Where(x => x.Text != " ").ToList();
         bool single = solidItems.Count == 1;
-        return new Item(text.ToString(), true, single && solidItems[0].Textual, single && solidItems[0].Literal) { Date = single && solidItems[0].Date };
+        return new Item(text.ToString(), true, single && solidItems[0].Textual, single && solidItems[0].Literal) { Date = single && solidItems[0].Date, Number = single && solidItems[0].Number };
     }
 
     static bool IsWordEdge(char c) => IsWordChar(c) || c == '\'' || c == '`';
@@ -349,6 +353,24 @@ static class TSql
                 }
             }
             k0 = end + 1;
+        }
+    }
+
+    // SQL Server reads a number as a datetime as that many days after 1900-01-01, also when it is compared with a datetime.
+    static string DaysAfter1900(string number) => "DATE_ADD(TIMESTAMP'1900-01-01 00:00:00', INTERVAL ROUND((" + number + ") * 86400000000) MICROSECOND)";
+
+    static void CompareDates(List<Item> items)
+    {
+        var solid = items.Where(x => x.Text != " " && x.Text != "").ToList();
+        for (int k = 0; k + 2 < solid.Count; k++)
+        {
+            int at = solid[k + 1].Text.Equals("not", StringComparison.OrdinalIgnoreCase) && k + 3 < solid.Count ? k + 2 : k + 1;
+            string op = solid[at].Text.ToLowerInvariant();
+            var right = new List<Item> { solid[at + 1] };
+            if (op == "between" && at + 3 < solid.Count) right.Add(solid[at + 3]);
+            else if (at > k + 1 || op is not ("=" or "<" or ">" or "<=" or ">=" or "<>" or "!=")) continue;
+            if (solid[k].Date && !solid[k].Number) right.Where(x => x.Number && !x.Date).ToList().ForEach(x => x.Text = DaysAfter1900(x.Text));
+            else if (solid[k].Number && !solid[k].Date && op != "between" && right[0].Date && !right[0].Number) solid[k].Text = DaysAfter1900(solid[k].Text);
         }
     }
 
@@ -430,7 +452,7 @@ static class TSql
                 string interval = Unit(Raw(tokens, args[0])) switch { "DAYOFYEAR" or "WEEKDAY" => "DAY", string unit => unit };
                 return new Item("DATE_ADD(" + A(2) + ", INTERVAL (" + A(1) + ") " + interval + ")", true) { Date = true };
             case "convert":
-                return ConvertTo(tokens, args[0], A(1), args.Count > 2 ? int.Parse(Raw(tokens, args[2]), CultureInfo.InvariantCulture) : -1);
+                return ConvertTo(tokens, args[0], Range(tokens, args[1].lo, args[1].hi, ddl), args.Count > 2 ? int.Parse(Raw(tokens, args[2]), CultureInfo.InvariantCulture) : -1);
             case "cast":
                 int asAt = -1;
                 for (int k = args[0].lo, depth = 0; k < args[0].hi; k++)
@@ -439,7 +461,7 @@ static class TSql
                     else if (tokens[k].Value == ")") depth--;
                     else if (depth == 0 && tokens[k].Kind == Kind.Word && tokens[k].Value.Equals("as", StringComparison.OrdinalIgnoreCase)) asAt = k;
                 }
-                return ConvertTo(tokens, (asAt + 1, args[0].hi), Range(tokens, args[0].lo, asAt, ddl).Text.Trim(), -1);
+                return ConvertTo(tokens, (asAt + 1, args[0].hi), Range(tokens, args[0].lo, asAt, ddl), -1);
             case "nvarchar": case "varchar": case "nchar": case "char": case "varbinary": case "binary": case "decimal": case "numeric":
                 string size = Raw(tokens, (open + 1, close));
                 if (size == "max") return new Item(lower.EndsWith("binary") ? "LONGBLOB" : "LONGTEXT", true);
@@ -448,8 +470,9 @@ static class TSql
         return new Item(name + "(" + string.Join(", ", args.Select((a, k) => A(k))) + ")", true);
     }
 
-    static Item ConvertTo(List<Token> tokens, (int lo, int hi) typeRange, string x, int style)
+    static Item ConvertTo(List<Token> tokens, (int lo, int hi) typeRange, Item value, int style)
     {
+        string x = value.Text.Trim();
         string type = Raw(tokens, typeRange).Replace(" ", "");
         string baseType = type.Split('(')[0];
         string size = type.Contains('(') ? type.Substring(type.IndexOf('(') + 1).TrimEnd(')') : null;
@@ -478,6 +501,7 @@ static class TSql
             "decimal" or "numeric" => "DECIMAL(" + (size ?? "18,0") + ")",
             "money" or "smallmoney" => "DECIMAL(19,4)",
             "float" or "real" => "DOUBLE",
+            "datetime" or "smalldatetime" when value.Number && !value.Date => null,
             "datetime" or "datetime2" or "smalldatetime" => "DATETIME(3)",
             "date" => "DATE",
             "time" => "TIME",
@@ -485,6 +509,7 @@ static class TSql
             "uniqueidentifier" => "CHAR(36)",
             _ => throw new SqlError(243, "Type " + baseType + " is not a defined system type.")
         };
+        if (target == null) return new Item(DaysAfter1900(x), true) { Date = true };
         return new Item("CAST(" + x + " AS " + target + ")", true) { Date = target is "DATETIME(3)" or "DATE" };
     }
 }

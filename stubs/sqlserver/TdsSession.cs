@@ -22,6 +22,7 @@ class TdsSession
     readonly string socket;
     MySqlConnection db;
     readonly HashSet<string> dates = new(StringComparer.OrdinalIgnoreCase);
+    readonly HashSet<string> numbers = new(StringComparer.OrdinalIgnoreCase);
     byte packetId;
 
     public TdsSession(TcpClient client, string socket)
@@ -139,8 +140,8 @@ class TdsSession
         try
         {
             db = MariaDb.Open(socket, database);
-            using var columns = new MySqlCommand("select distinct column_name from information_schema.columns where table_schema = database() and data_type in ('datetime', 'date')", db).ExecuteReader();
-            while (columns.Read()) dates.Add(columns.GetString(0));
+            using var columns = new MySqlCommand("select distinct column_name, data_type in ('datetime', 'date') from information_schema.columns where table_schema = database() and data_type in ('datetime', 'date', 'int', 'bigint', 'smallint', 'tinyint', 'double', 'float', 'decimal')", db).ExecuteReader();
+            while (columns.Read()) (columns.GetInt32(1) == 1 ? dates : numbers).Add(columns.GetString(0));
         }
         catch (MySqlException)
         {
@@ -211,7 +212,7 @@ class TdsSession
         {
             foreach (var statement in TSql.Statements(sql))
             {
-                using var command = new MySqlCommand(TSql.Translate(statement, parameters, dates), db);
+                using var command = new MySqlCommand(TSql.Translate(statement, parameters, dates, numbers), db);
                 using var reader = command.ExecuteReader();
                 do
                 {

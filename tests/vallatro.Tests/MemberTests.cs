@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using vallatro.DAL;
 using vallatro.Models;
 using Xunit;
@@ -70,23 +71,29 @@ namespace vallatro.Tests
             Tc_member_info m = NewMember("筛选" + Run, "133" + Run);
             Tc_member_card card = NewCard(m.Mid, "96" + Run + "6", 96106, new DateTime(2027, 2, 1));
 
-            DataTable found = Screen(96106, "", m.Adescribe, -0.123);
+            DataTable found = Screen(96106, "", m.Adescribe, -0.123, 0);
             Assert.Equal(1, found.Rows.Count);
             Assert.Equal(card.CardIndex, found.Rows[0]["cardindex"]);
-            Assert.Equal(0, Screen(96106, "男", m.Adescribe, -0.123).Rows.Count);
-            Assert.Equal(0, Screen(96107, "", m.Adescribe, -0.123).Rows.Count);
-            Assert.Equal(1, Screen(96106, "", m.Adescribe, 500).Rows.Count);
-            Assert.Equal(0, Screen(96106, "", m.Adescribe, 600).Rows.Count);
+            Assert.Equal(0, Screen(96106, "男", m.Adescribe, -0.123, 0).Rows.Count);
+            Assert.Equal(0, Screen(96107, "", m.Adescribe, -0.123, 0).Rows.Count);
+            card.CardCash = 150;
+            Cards.ModifyTc_member_card(card);
+            Tc_member_card rich = NewCard(m.Mid, "96" + Run + "7", 96106, new DateTime(2027, 2, 1));
+            rich.CardCash = 1500.5;
+            Cards.ModifyTc_member_card(rich);
+            Assert.Equal(new[] { card.CardIndex }, Screen(96106, "", m.Adescribe, 100, 200).Select().Select(r => (string)r["cardindex"]));
+            Assert.Equal(new[] { rich.CardIndex }, Screen(96106, "", m.Adescribe, 1000, 2000).Select().Select(r => (string)r["cardindex"]));
 
             Cards.DeleteTc_member_card(card);
+            Cards.DeleteTc_member_card(rich);
             Members.DeleteTc_member_info(m);
         }
 
-        private static DataTable Screen(int shop, string sex, string describe, double cashFrom)
+        private static DataTable Screen(int shop, string sex, string describe, double cashFrom, double cashTo)
         {
             string none = "--请选择--";
             return Members.GetMemberSreening("门店", shop, "", "", sex, "", describe, none, none, none, "", none, "",
-                none, "", none, "", cashFrom, 1000, "", "", 0, 0, "全部", "", 0, "全部", 0);
+                none, "", none, "", cashFrom, cashTo, "", "", 0, 0, "全部", "", 0, "全部", 0);
         }
 
         [Fact]
