@@ -10,7 +10,7 @@ namespace vallatro.DAL
     {
         public static Tc_users_info AddTc_users_info(Tc_users_info tc_users_info)
         {
-            string sql = "insert into Tc_users_info (ufinger, isCoach, isw, uName, loginName, uPass, empNo, depId, cardNo, inDay, levelId, sex, age, brithday, phone, address, job, classId, isAbw, oper, isLogin, shopNum, shopId, authId, isstate, onjob) values (@ufinger, @isCoach, @isw, @uName, @loginName, @uPass, @empNo, @depId, @cardNo, @inDay, @levelId, @sex, @age, @brithday, @phone, @address, @job, @classId, @isAbw, @oper, @isLogin, @shopNum, @shopId, @authId, @isstate, @onjob); select @@IDENTITY";
+            string sql = "insert into Tc_users_info (ufinger, isCoach, isw, uName, loginName, uPass, empNo, depId, cardNo, inDay, levelId, sex, age, brithday, phone, address, job, classId, isAbw, oper, isLogin, shopNum, shopId, authId, isstate, onjob, headimage) values (@ufinger, @isCoach, @isw, @uName, @loginName, @uPass, @empNo, @depId, @cardNo, @inDay, @levelId, @sex, @age, @brithday, @phone, @address, @job, @classId, @isAbw, @oper, @isLogin, @shopNum, @shopId, @authId, @isstate, @onjob, @headimage); select @@IDENTITY";
             int newId = Convert.ToInt32(DBHelper.GetDataSet(sql, GetParameters(tc_users_info)).Rows[0][0]);
             return GetTc_users_infoByUId(newId);
         }
@@ -27,7 +27,7 @@ namespace vallatro.DAL
 
         public static void ModifyTc_users_info(Tc_users_info tc_users_info)
         {
-            string sql = "update Tc_users_info set ufinger = @ufinger, isCoach = @isCoach, isw = @isw, uName = @uName, loginName = @loginName, uPass = @uPass, empNo = @empNo, depId = @depId, cardNo = @cardNo, inDay = @inDay, levelId = @levelId, sex = @sex, age = @age, brithday = @brithday, phone = @phone, address = @address, job = @job, classId = @classId, isAbw = @isAbw, oper = @oper, isLogin = @isLogin, shopNum = @shopNum, shopId = @shopId, authId = @authId, isstate = @isstate, onjob = @onjob where uId = @uId";
+            string sql = "update Tc_users_info set ufinger = @ufinger, isCoach = @isCoach, isw = @isw, uName = @uName, loginName = @loginName, uPass = @uPass, empNo = @empNo, depId = @depId, cardNo = @cardNo, inDay = @inDay, levelId = @levelId, sex = @sex, age = @age, brithday = @brithday, phone = @phone, address = @address, job = @job, classId = @classId, isAbw = @isAbw, oper = @oper, isLogin = @isLogin, shopNum = @shopNum, shopId = @shopId, authId = @authId, isstate = @isstate, onjob = @onjob, headimage = @headimage where uId = @uId";
             DBHelper.ExecuteCommand(sql, GetParameters(tc_users_info));
         }
 
@@ -155,6 +155,7 @@ namespace vallatro.DAL
             tc_users_info.AuthId = (int)row["authId"];
             tc_users_info.Isstate = (int)row["isstate"];
             tc_users_info.Onjob = (string)row["onjob"];
+            tc_users_info.Headimage = row["headimage"] as byte[];
             return tc_users_info;
         }
 
@@ -188,7 +189,8 @@ namespace vallatro.DAL
                 new SqlParameter("@shopId", tc_users_info.ShopId),
                 new SqlParameter("@authId", tc_users_info.AuthId),
                 new SqlParameter("@isstate", tc_users_info.Isstate),
-                new SqlParameter("@onjob", tc_users_info.Onjob)
+                new SqlParameter("@onjob", tc_users_info.Onjob),
+                new SqlParameter("@headimage", SqlDbType.VarBinary) { Value = (object)tc_users_info.Headimage ?? DBNull.Value }
             };
         }
     }

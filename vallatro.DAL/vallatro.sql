@@ -1350,7 +1350,8 @@ create table Tc_users_info (
     ShopId int not null default 0,
     AuthId int not null default 0,
     Isstate int not null default 0,
-    Onjob nvarchar(50) not null default ''
+    Onjob nvarchar(50) not null default '',
+    Headimage varbinary(max)
 );
 
 create table Tc_users_late (

@@ -22,9 +22,13 @@ namespace vallatro.Tests
             Assert.Equal(added.UId, Tc_users_infoManager.GetEmpNoByName("E94001").UId);
             Assert.Equal(new DateTime(2025, 3, 2), Tc_users_infoManager.GetTc_users_infoByuid(added.UId).InDay);
 
+            Assert.Null(Tc_users_infoManager.GetTc_users_infoByUId(added.UId).Headimage);
+
             added.Phone = "13900094001";
+            added.Headimage = new byte[] { 0, 137, 80, 255 };
             Tc_users_infoManager.ModifyTc_users_info(added);
             Assert.Equal("13900094001", Tc_users_infoManager.GetTc_users_infoByUId(added.UId).Phone);
+            Assert.Equal(new byte[] { 0, 137, 80, 255 }, Tc_users_infoManager.GetTc_users_infoByUId(added.UId).Headimage);
             Assert.Contains(Tc_users_infoManager.GetAllTc_users_infos(94001), u => u.UId == added.UId);
             Assert.Single(Tc_users_infoManager.GetTc_users_infosBySql("select * from tc_users_info where empNo = 'E94001'"));
 
