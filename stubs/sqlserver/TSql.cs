@@ -276,7 +276,7 @@ static class TSql
                 i++;
                 continue;
             }
-            if (t.Kind == Kind.Number || t.Kind == Kind.Raw) { items.Add(new Item(t.Value, true) { Number = t.Kind == Kind.Number && !t.Value.StartsWith("0x", StringComparison.OrdinalIgnoreCase) }); i++; continue; }
+            if (t.Kind == Kind.Number || t.Kind == Kind.Raw) { items.Add(new Item(t.Value, true) { Number = t.Kind == Kind.Number }); i++; continue; }
             if (t.Value == "(")
             {
                 int close = Match(tokens, i);
@@ -361,17 +361,26 @@ static class TSql
 
     static void CompareDates(List<Item> items)
     {
-        var solid = items.Where(x => x.Text != " " && x.Text != "").ToList();
+        var solid = items.Where(x => x.Text.Trim() != "" && !x.Text.Equals("not", StringComparison.OrdinalIgnoreCase)).ToList();
         for (int k = 0; k + 2 < solid.Count; k++)
         {
-            int at = solid[k + 1].Text.Equals("not", StringComparison.OrdinalIgnoreCase) && k + 3 < solid.Count ? k + 2 : k + 1;
-            string op = solid[at].Text.ToLowerInvariant();
-            var right = new List<Item> { solid[at + 1] };
-            if (op == "between" && at + 3 < solid.Count) right.Add(solid[at + 3]);
-            else if (at > k + 1 || op is not ("=" or "<" or ">" or "<=" or ">=" or "<>" or "!=")) continue;
-            if (solid[k].Date && !solid[k].Number) right.Where(x => x.Number && !x.Date).ToList().ForEach(x => x.Text = DaysAfter1900(x.Text));
-            else if (solid[k].Number && !solid[k].Date && op != "between" && right[0].Date && !right[0].Number) solid[k].Text = DaysAfter1900(solid[k].Text);
+            string op = solid[k + 1].Text.ToLowerInvariant();
+            if (op is "=" or "<" or ">" or "<=" or ">=" or "<>" or "!=")
+            {
+                AsDate(solid[k + 2], solid[k]);
+                AsDate(solid[k], solid[k + 2]);
+            }
+            else if (op == "between" && k + 4 < solid.Count)
+            {
+                AsDate(solid[k + 2], solid[k]);
+                AsDate(solid[k + 4], solid[k]);
+            }
         }
+    }
+
+    static void AsDate(Item number, Item date)
+    {
+        if (number.Number && !number.Date && date.Date && !date.Number) number.Text = DaysAfter1900(number.Text);
     }
 
     static List<(int lo, int hi)> Arguments(List<Token> tokens, int open, int close)
@@ -475,6 +484,7 @@ static class TSql
         string x = value.Text.Trim();
         string type = Raw(tokens, typeRange).Replace(" ", "");
         string baseType = type.Split('(')[0];
+        if (baseType is "datetime" or "smalldatetime" && value.Number && !value.Date) return new Item(DaysAfter1900(x), true) { Date = true };
         string size = type.Contains('(') ? type.Substring(type.IndexOf('(') + 1).TrimEnd(')') : null;
         int length = size != null && size != "max" ? int.Parse(size.Split(',')[0], CultureInfo.InvariantCulture) : 0;
         string Cut(string text) => length > 0 ? "LEFT(" + text + ", " + length + ")" : text;
@@ -501,7 +511,6 @@ static class TSql
             "decimal" or "numeric" => "DECIMAL(" + (size ?? "18,0") + ")",
             "money" or "smallmoney" => "DECIMAL(19,4)",
             "float" or "real" => "DOUBLE",
-            "datetime" or "smalldatetime" when value.Number && !value.Date => null,
             "datetime" or "datetime2" or "smalldatetime" => "DATETIME(3)",
             "date" => "DATE",
             "time" => "TIME",
@@ -509,7 +518,6 @@ static class TSql
             "uniqueidentifier" => "CHAR(36)",
             _ => throw new SqlError(243, "Type " + baseType + " is not a defined system type.")
         };
-        if (target == null) return new Item(DaysAfter1900(x), true) { Date = true };
         return new Item("CAST(" + x + " AS " + target + ")", true) { Date = target is "DATETIME(3)" or "DATE" };
     }
 }
