@@ -76,6 +76,8 @@ namespace vallatro.Tests
             Assert.Equal(card.CardIndex, found.Rows[0]["cardindex"]);
             Assert.Equal(0, Screen(96106, "男", m.Adescribe, -0.123, 0).Rows.Count);
             Assert.Equal(0, Screen(96107, "", m.Adescribe, -0.123, 0).Rows.Count);
+            Assert.Equal(1, Screen(96106, "", m.Adescribe, -0.123, 0, "2026-12-20", "2027-03-25").Rows.Count);
+            Assert.Equal(0, Screen(96106, "", m.Adescribe, -0.123, 0, "2026-12-20", "2027-03-10").Rows.Count);
             card.CardCash = 150;
             Cards.ModifyTc_member_card(card);
             Tc_member_card rich = NewCard(m.Mid, "96" + Run + "7", 96106, new DateTime(2027, 2, 1));
@@ -89,10 +91,10 @@ namespace vallatro.Tests
             Members.DeleteTc_member_info(m);
         }
 
-        private static DataTable Screen(int shop, string sex, string describe, double cashFrom, double cashTo)
+        private static DataTable Screen(int shop, string sex, string describe, double cashFrom, double cashTo, string birthFrom = "--请选择--", string birthTo = "--请选择--")
         {
             string none = "--请选择--";
-            return Members.GetMemberSreening("门店", shop, "", "", sex, "", describe, none, none, none, "", none, "",
+            return Members.GetMemberSreening("门店", shop, "", "", sex, "", describe, birthFrom, birthTo, none, "", none, "",
                 none, "", none, "", cashFrom, cashTo, "", "", 0, 0, "全部", "", 0, "全部", 0);
         }
 

@@ -57,6 +57,8 @@ namespace vallatro.Tests
                 Tc_MobileSendManager.DeleteTc_MobileSend(s);
             }
             Assert.Empty(Tc_MobileSendManager._GetOldAutoSendsCards(new[] { "13992000012" }));
+            Assert.Empty(Tc_MobileSendManager._GetOldAutoSendsBirthDay(new string[0]));
+            Assert.Empty(Tc_MobileSendManager._GetOldAutoSendsCards(new string[0]));
         }
 
         [Fact]
@@ -111,7 +113,7 @@ namespace vallatro.Tests
             added.As_isEnable = false;
             Assert.True(Tc_autoSendMsgManager.ModifyTc_autoSendMsg(added));
             Assert.False(Tc_autoSendMsgManager.GetTc_autoSendMsgByAs_ID(added.As_ID).As_isEnable);
-            Assert.Throws<ArgumentOutOfRangeException>(() => Tc_autoSendMsgManager._GetAutoSendMsgsEnableByName("生日92001"));
+            Assert.Null(Tc_autoSendMsgManager._GetAutoSendMsgsEnableByName("生日92001"));
             Assert.Contains(Tc_autoSendMsgManager.GetAllTc_autoSendMsgs(), a => a.As_ID == added.As_ID);
 
             Tc_autoSendMsgManager.DeleteTc_autoSendMsgById(added.As_ID);

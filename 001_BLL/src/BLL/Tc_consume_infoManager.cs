@@ -173,8 +173,8 @@ namespace vallatro.BLL
         /// <returns></returns>
         public static DataTable Getstate(int state,string casher,string Opentime,string endtime,int shopid)
         {
-            string sopentime = Opentime.Substring(0, Opentime.LastIndexOf(" "));
-            string sendtime = endtime.Substring(0, endtime.LastIndexOf(" "));
+            string sopentime = Opentime == null ? null : Opentime.Substring(0, Opentime.LastIndexOf(" "));
+            string sendtime = endtime == null ? null : endtime.Substring(0, endtime.LastIndexOf(" "));
             string filter = string.Empty;
             if (shopid != 0)
             {
@@ -226,8 +226,8 @@ namespace vallatro.BLL
         /// <returns></returns>
         public static DataTable Getstatejiezhang(int state, string casher, string Opentime, string endtime, int shopid)
         {
-            string sopentime = Opentime.Substring(0, Opentime.LastIndexOf(" "));
-            string sendtime = endtime.Substring(0, endtime.LastIndexOf(" "));
+            string sopentime = Opentime == null ? null : Opentime.Substring(0, Opentime.LastIndexOf(" "));
+            string sendtime = endtime == null ? null : endtime.Substring(0, endtime.LastIndexOf(" "));
             string filter = string.Empty;
             if (shopid != 0)
             {
@@ -251,8 +251,9 @@ namespace vallatro.BLL
 
             if (endtime != null)
             {
-                strsql += " and CONVERT(varchar(10),endtime,120) between '" + sopentime.Replace("'", "''") + "' and  '" + sendtime.Replace("'", "''") + "' "+filter+" and sumFavPay!='0'";
+                strsql += " and CONVERT(varchar(10),endtime,120) between '" + sopentime.Replace("'", "''") + "' and  '" + sendtime.Replace("'", "''") + "'";
             }
+            strsql += " "+filter+" and sumFavPay!='0'";
             strsql += " group by name,casher,membercard,opentime,endtime,conmoney,constate,sumFavPay ";
             DataTable dt = DBHelper.GetDataSet(strsql);
             return dt;

@@ -92,7 +92,7 @@ namespace vallatro.BLL
             try
             {
                 string sql = "select * from tc_autoSendMsg where as_isEnable=1 and as_name ='" + (_name ?? "").Replace("'", "''") + "'";
-                return Tc_autoSendMsgService.GetTc_autoSendMsgsBySql(sql)[0];
+                return Tc_autoSendMsgService.GetTc_autoSendMsgsBySql(sql).FirstOrDefault();
             }
             catch (Exception)
             {

@@ -239,8 +239,9 @@ namespace vallatro.BLL
                 DateTime dateTime1 = Convert.ToDateTime(birthday1);//生日区间结束点
                 DateTime dateTime2 = Convert.ToDateTime(birthday);//生日区间起始点
                 TimeSpan ts3 = dateTime1 - dateTime2;//生日时间偏移数
-                strSql += " and (DATEPART(dayofyear, CONVERT(datetime, Birdthday))-DATEPART(dayofyear, CONVERT(datetime, '" + birthday + "')))<="
-                    + (ts3.Days).ToString() + " and  DATEPART(dayofyear, CONVERT(datetime, Birdthday))>=DATEPART(dayofyear, CONVERT(datetime, '" + birthday + "'))   and Birdthday!='' ";
+                int yearDays = new DateTime(dateTime2.Year, 12, 31).DayOfYear;//起始点当年天数
+                strSql += " and (DATEPART(dayofyear, CONVERT(datetime, Birdthday))-DATEPART(dayofyear, CONVERT(datetime, '" + birthday + "'))+" + yearDays + ")%" + yearDays + "<="
+                    + (ts3.Days).ToString() + "   and Birdthday!='' ";
             }
             if (EndDate != "--请选择--")
             {

@@ -80,6 +80,10 @@ namespace vallatro.BLL
                 {
                     mobstr = mobstr.Substring(0, mobstr.Length - 1);
                 }
+                if (mobstr == string.Empty)
+                {
+                    return new List<Tc_MobileSend>();
+                }
                 string SQL="select * from tc_mobileSend where  msg_autoType='生日,1' and (DATEPART(YYYY,SendDate)= datepart(YYYY,getDate())) and mobile in ("+mobstr+") ";
                 return Tc_MobileSendService.GetTc_MobileSendsBySql(SQL);
             }
@@ -107,6 +111,10 @@ namespace vallatro.BLL
                 if (mobstr.IndexOf(',') > 0)
                 {
                     mobstr = mobstr.Substring(0, mobstr.Length - 1);
+                }
+                if (mobstr == string.Empty)
+                {
+                    return new List<Tc_MobileSend>();
                 }
                 string SQL = "select * from tc_mobileSend where  msg_autoType='会员卡,2' and (DATEPART(YYYY,SendDate)= datepart(YYYY,getDate())) and mobile in (" + mobstr + ") ";
                 return Tc_MobileSendService.GetTc_MobileSendsBySql(SQL);
