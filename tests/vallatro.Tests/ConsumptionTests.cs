@@ -112,6 +112,12 @@ namespace vallatro.Tests
 
             Tc_allbuy_infoManager.DeleteTc_allbuy_info(added);
             Assert.Null(Tc_allbuy_infoManager.GetTc_allbuy_infoByAllsellid(98004));
+
+            Tc_allbuy_info plain = NewLine(bill, 98004, "毛巾", "商品", 2, "15");
+            plain.Buyokprice = "";
+            plain = Tc_allbuy_infoManager.AddTc_allbuy_info(plain);
+            Assert.Equal(30, plain.Receivedmoney);
+            Tc_allbuy_infoManager.DeleteTc_allbuy_info(plain);
         }
 
         [Fact]

@@ -114,10 +114,15 @@ namespace vallatro.Models
             get
             {
                 return isok == "是"
-                           ? (Convert.ToDouble(buyokprice)*(int) buynum).ToString()
-                           : (Convert.ToDouble(buyprice)*(int) buynum).ToString();
+                           ? (ToMoney(buyokprice)*buynum).ToString()
+                           : (ToMoney(buyprice)*buynum).ToString();
             }
             set { count = value; }
+        }
+
+        private static double ToMoney(string price)
+        {
+            return string.IsNullOrEmpty(price) ? 0 : Convert.ToDouble(price);
         }
 
         private int shopid;
@@ -289,7 +294,7 @@ namespace vallatro.Models
         {
             get { if (receivedmoney==0)
                 {
-                    return Buynum*Convert.ToDouble(Buyokprice);
+                    return Convert.ToDouble(Count);
                 }
                 else return receivedmoney; }
             set { receivedmoney = value; }
