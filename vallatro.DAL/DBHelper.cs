@@ -23,7 +23,7 @@ namespace vallatro.DAL
             using (SqlConnection connection = new SqlConnection(ConnectionString))
             {
                 SqlCommand cmd = new SqlCommand(sql, connection);
-                cmd.Parameters.AddRange(values);
+                AddParameters(cmd, values);
                 DataTable table = new DataTable();
                 new SqlDataAdapter(cmd).Fill(table);
                 cmd.Parameters.Clear();
@@ -42,12 +42,24 @@ namespace vallatro.DAL
             using (SqlConnection connection = new SqlConnection(ConnectionString))
             {
                 SqlCommand cmd = new SqlCommand(sql, connection);
-                cmd.Parameters.AddRange(values);
+                AddParameters(cmd, values);
                 connection.Open();
                 int result = cmd.ExecuteNonQuery();
                 cmd.Parameters.Clear();
                 return result;
             }
+        }
+
+        private static void AddParameters(SqlCommand cmd, SqlParameter[] values)
+        {
+            foreach (SqlParameter value in values)
+            {
+                if (value.Value == null)
+                {
+                    value.Value = DBNull.Value;
+                }
+            }
+            cmd.Parameters.AddRange(values);
         }
 
         public static bool IsFilled(object value)

@@ -68,8 +68,8 @@ namespace vallatro.DAL
             tc_client_info.Shenheyijian = (string)row["Shenheyijian"];
             tc_client_info.Ccardindex = (string)row["Ccardindex"];
             tc_client_info.Ccardfaceindex = (string)row["Ccardfaceindex"];
-            tc_client_info.Xjpd = (string)row["Xjpd"];
-            tc_client_info.Dlyx = (string)row["Dlyx"];
+            tc_client_info.Xjpd = row["Xjpd"] as string;
+            tc_client_info.Dlyx = row["Dlyx"] as string;
             tc_client_info.Qqmsn = (string)row["Qqmsn"];
             tc_client_info.Jjlxr = (string)row["Jjlxr"];
             tc_client_info.Lxrphone = (string)row["Lxrphone"];

@@ -60,8 +60,8 @@ namespace vallatro.DAL
             tc_client_message.Shenheyijian = (string)row["Shenheyijian"];
             tc_client_message.Ccardindex = (string)row["Ccardindex"];
             tc_client_message.Ccardfaceindex = (string)row["Ccardfaceindex"];
-            tc_client_message.Xjpd = (string)row["Xjpd"];
-            tc_client_message.Dlyx = (string)row["Dlyx"];
+            tc_client_message.Xjpd = row["Xjpd"] as string;
+            tc_client_message.Dlyx = row["Dlyx"] as string;
             tc_client_message.Qqmsn = (string)row["Qqmsn"];
             tc_client_message.Jjlxr = (string)row["Jjlxr"];
             tc_client_message.Lxrphone = (string)row["Lxrphone"];

@@ -68,7 +68,7 @@ namespace vallatro.DAL
             tc_database_bak.BakContent = (string)row["bakContent"];
             tc_database_bak.Bakpath = (string)row["bakpath"];
             tc_database_bak.Bakshopid = (int)row["bakshopid"];
-            tc_database_bak.Ismsg = (string)row["ismsg"];
+            tc_database_bak.Ismsg = row["ismsg"] as string;
             return tc_database_bak;
         }
 

@@ -61,8 +61,8 @@ namespace vallatro.DAL
         {
             Tc_fastival_money tc_fastival_money = new Tc_fastival_money();
             tc_fastival_money.Fmid = (int)row["fmid"];
-            tc_fastival_money.Fmstime = (string)row["fmstime"];
-            tc_fastival_money.Fmetime = (string)row["fmetime"];
+            tc_fastival_money.Fmstime = row["fmstime"] as string;
+            tc_fastival_money.Fmetime = row["fmetime"] as string;
             tc_fastival_money.Fmmoney = (double)row["fmmoney"];
             tc_fastival_money.Ftid = (int)row["ftid"];
             tc_fastival_money.Placeid = (int)row["placeid"];

@@ -128,7 +128,7 @@ namespace vallatro.DAL
             tc_goods_info.ShopId = (int)row["ShopId"];
             tc_goods_info.ValidDate = (DateTime)row["ValidDate"];
             tc_goods_info.Remark = (string)row["Remark"];
-            tc_goods_info.State = (string)row["State"];
+            tc_goods_info.State = row["State"] as string;
             tc_goods_info.Number = (int)row["Number"];
             return tc_goods_info;
         }

@@ -201,7 +201,7 @@ namespace vallatro.DAL
             tc_member_card.DiscountPrice = (double)row["DiscountPrice"];
             tc_member_card.Consumption = (string)row["Consumption"];
             tc_member_card.CardDay = (int)row["cardday"];
-            tc_member_card.Ptid = (string)row["ptid"];
+            tc_member_card.Ptid = row["ptid"] as string;
             tc_member_card.Outtime = (DateTime)row["outtime"];
             tc_member_card.Zsts = (int)row["zsts"];
             tc_member_card.Zscs = (int)row["zscs"];

@@ -80,9 +80,9 @@ namespace vallatro.DAL
             tc_member_class.Activetime = (DateTime)row["activetime"];
             tc_member_class.Endtime = (DateTime)row["endtime"];
             tc_member_class.Validday = (int)row["validday"];
-            tc_member_class.State = (string)row["state"];
+            tc_member_class.State = row["state"] as string;
             tc_member_class.Preactivetime = (DateTime)row["preactivetime"];
-            tc_member_class.Kcremark = (string)row["kcremark"];
+            tc_member_class.Kcremark = row["kcremark"] as string;
             tc_member_class.Remark = (string)row["remark"];
             tc_member_class.Buyprice = (double)row["buyprice"];
             tc_member_class.Saleuid = (int)row["saleuid"];

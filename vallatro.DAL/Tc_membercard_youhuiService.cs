@@ -65,7 +65,7 @@ namespace vallatro.DAL
             tc_membercard_youhui.Cmid = (int)row["cmid"];
             tc_membercard_youhui.Addtime = (string)row["addtime"];
             tc_membercard_youhui.Yhtype = (string)row["yhtype"];
-            tc_membercard_youhui.Yhname = (string)row["yhname"];
+            tc_membercard_youhui.Yhname = row["yhname"] as string;
             tc_membercard_youhui.Mcid = (string)row["mcid"];
             tc_membercard_youhui.Oldmoney = (double)row["oldmoney"];
             tc_membercard_youhui.Yhpro = (string)row["yhpro"];

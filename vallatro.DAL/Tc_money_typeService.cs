@@ -85,7 +85,7 @@ namespace vallatro.DAL
             tc_money_type.Buyer = (string)row["buyer"];
             tc_money_type.Other = (string)row["other"];
             tc_money_type.Money = (string)row["money"];
-            tc_money_type.MemberId = (string)row["memberId"];
+            tc_money_type.MemberId = row["memberId"] as string;
             tc_money_type.ShopID = (int)row["shopID"];
             tc_money_type.Moneytype = (string)row["moneytype"];
             tc_money_type.Addtime = (string)row["addtime"];
@@ -93,7 +93,7 @@ namespace vallatro.DAL
             tc_money_type.Keep = (string)row["keep"];
             tc_money_type.Card = (string)row["card"];
             tc_money_type.ConId = (int)row["conId"];
-            tc_money_type.Remark = (string)row["remark"];
+            tc_money_type.Remark = row["remark"] as string;
             tc_money_type.Oper = (string)row["oper"];
             tc_money_type.Uid = (int)row["uid"];
             tc_money_type.Zhifubao = (string)row["zhifubao"];

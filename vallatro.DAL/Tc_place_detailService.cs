@@ -66,7 +66,7 @@ namespace vallatro.DAL
             tc_place_detail.Pdtype = (string)row["pdtype"];
             tc_place_detail.Pdstate = (string)row["pdstate"];
             tc_place_detail.Pdwhere = (string)row["pdwhere"];
-            tc_place_detail.Pdlight = (string)row["pdlight"];
+            tc_place_detail.Pdlight = row["pdlight"] as string;
             tc_place_detail.Pdx = (double)row["pdx"];
             tc_place_detail.Pdy = (double)row["pdy"];
             tc_place_detail.Pdprice = (double)row["pdprice"];
@@ -76,9 +76,9 @@ namespace vallatro.DAL
             tc_place_detail.Shopid = (int)row["shopid"];
             tc_place_detail.Timer = (bool)row["timer"];
             tc_place_detail.Panel = (bool)row["panel"];
-            tc_place_detail.Okroyes = (string)row["okroyes"];
-            tc_place_detail.Qingsaoshijian = (string)row["qingsaoshijian"];
-            tc_place_detail.Addqiaoshijian = (string)row["addqiaoshijian"];
+            tc_place_detail.Okroyes = row["okroyes"] as string;
+            tc_place_detail.Qingsaoshijian = row["qingsaoshijian"] as string;
+            tc_place_detail.Addqiaoshijian = row["addqiaoshijian"] as string;
             return tc_place_detail;
         }
 

@@ -62,8 +62,8 @@ namespace vallatro.DAL
         {
             Tc_place_twotime tc_place_twotime = new Tc_place_twotime();
             tc_place_twotime.Ttid = (int)row["ttid"];
-            tc_place_twotime.Ttstime = (string)row["ttstime"];
-            tc_place_twotime.Ttendtime = (string)row["ttendtime"];
+            tc_place_twotime.Ttstime = row["ttstime"] as string;
+            tc_place_twotime.Ttendtime = row["ttendtime"] as string;
             tc_place_twotime.Ttmoney = (double)row["ttmoney"];
             tc_place_twotime.Tttweek = (string)row["tttweek"];
             tc_place_twotime.Minhour = (double)row["minhour"];

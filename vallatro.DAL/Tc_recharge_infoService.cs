@@ -83,7 +83,7 @@ namespace vallatro.DAL
             tc_recharge_info.RecXuTime = (string)row["recXuTime"];
             tc_recharge_info.SumPay = (double)row["sumPay"];
             tc_recharge_info.ShopId = (int)row["shopId"];
-            tc_recharge_info.ServerUser = (string)row["serverUser"];
+            tc_recharge_info.ServerUser = row["serverUser"] as string;
             tc_recharge_info.MoneyType = (string)row["moneyType"];
             tc_recharge_info.Chongci = (int)row["chongci"];
             return tc_recharge_info;

@@ -129,7 +129,7 @@ namespace vallatro.DAL
         {
             Tc_users_info tc_users_info = new Tc_users_info();
             tc_users_info.UId = (int)row["uId"];
-            tc_users_info.Ufinger = (string)row["ufinger"];
+            tc_users_info.Ufinger = row["ufinger"] as string;
             tc_users_info.IsCoach = (string)row["isCoach"];
             tc_users_info.Isw = (string)row["isw"];
             tc_users_info.UName = (string)row["uName"];
@@ -190,7 +190,7 @@ namespace vallatro.DAL
                 new SqlParameter("@authId", tc_users_info.AuthId),
                 new SqlParameter("@isstate", tc_users_info.Isstate),
                 new SqlParameter("@onjob", tc_users_info.Onjob),
-                new SqlParameter("@headimage", SqlDbType.VarBinary) { Value = (object)tc_users_info.Headimage ?? DBNull.Value }
+                new SqlParameter("@headimage", SqlDbType.VarBinary) { Value = tc_users_info.Headimage }
             };
         }
     }

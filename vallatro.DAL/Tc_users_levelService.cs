@@ -56,7 +56,7 @@ namespace vallatro.DAL
         {
             Tc_users_level tc_users_level = new Tc_users_level();
             tc_users_level.LId = (int)row["lId"];
-            tc_users_level.LevelName = (string)row["levelName"];
+            tc_users_level.LevelName = row["levelName"] as string;
             tc_users_level.Shopid = (int)row["shopid"];
             tc_users_level.BaseMoney = (double)row["baseMoney"];
             return tc_users_level;

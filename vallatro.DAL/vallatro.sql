@@ -33,15 +33,15 @@ create table Tc_other_money (
 );
 
 create table Tc_place_detail (
-    Addqiaoshijian nvarchar(50) not null default '',
-    Qingsaoshijian nvarchar(50) not null default '',
-    Okroyes nvarchar(50) not null default '',
+    Addqiaoshijian nvarchar(50),
+    Qingsaoshijian nvarchar(50),
+    Okroyes nvarchar(50),
     Pdetailid int identity(1,1) primary key,
     Pdnum nvarchar(50) not null default '',
     Pdtype nvarchar(50) not null default '',
     Pdstate nvarchar(50) not null default '',
     Pdwhere nvarchar(200) not null default '',
-    Pdlight nvarchar(50) not null default '',
+    Pdlight nvarchar(50),
     Pdx float not null default 0,
     Pdy float not null default 0,
     Pdprice float not null default 0,
@@ -58,8 +58,8 @@ create table Tc_place_twotime (
     CardTypeid int not null default 0,
     Ishave bit not null default 0,
     Ttid int identity(1,1) primary key,
-    Ttstime nvarchar(50) not null default '',
-    Ttendtime nvarchar(50) not null default '',
+    Ttstime nvarchar(50),
+    Ttendtime nvarchar(50),
     Ttmoney float not null default 0,
     Tttweek nvarchar(50) not null default '',
     Minhour float not null default 0,
@@ -203,7 +203,7 @@ create table Tc_recharge_info (
     RecDate datetime,
     SumPay float not null default 0,
     ShopId int not null default 0,
-    ServerUser nvarchar(50) not null default ''
+    ServerUser nvarchar(50)
 );
 
 create table Tc_salary_info (
@@ -408,7 +408,7 @@ create table tc_member_card (
     DiscountPrice float not null default 0,
     Consumption nvarchar(50) not null default '',
     cardday int not null default 0,
-    ptid nvarchar(50) not null default '',
+    ptid nvarchar(50),
     outtime datetime,
     zsts int not null default 0,
     zscs int not null default 0,
@@ -435,9 +435,9 @@ create table Tc_member_class (
     activetime datetime,
     endtime datetime,
     validday int not null default 0,
-    state nvarchar(50) not null default '',
+    state nvarchar(50),
     preactivetime datetime,
-    kcremark nvarchar(500) not null default '',
+    kcremark nvarchar(500),
     remark nvarchar(500) not null default '',
     buyprice float not null default 0,
     saleuid int not null default 0,
@@ -529,7 +529,7 @@ create table Tc_membercard_youhui (
     Cmid int identity(1,1) primary key,
     Addtime nvarchar(50) not null default '',
     Yhtype nvarchar(50) not null default '',
-    Yhname nvarchar(50) not null default '',
+    Yhname nvarchar(50),
     Mcid nvarchar(50) not null default '',
     Oldmoney float not null default 0,
     Yhpro nvarchar(500) not null default '',
@@ -560,7 +560,7 @@ create table Tc_money_surplus (
 
 create table Tc_money_type (
     Uid int not null default 0,
-    Remark nvarchar(500) not null default '',
+    Remark nvarchar(500),
     ConId int not null default 0,
     Oper nvarchar(50) not null default '',
     Mtypeid int identity(1,1) primary key,
@@ -571,7 +571,7 @@ create table Tc_money_type (
     Buyer nvarchar(50) not null default '',
     Other nvarchar(50) not null default '',
     Money nvarchar(50) not null default '',
-    MemberId nvarchar(50) not null default '',
+    MemberId nvarchar(50),
     Moneytype nvarchar(50) not null default '',
     Addtime nvarchar(50) not null default '',
     Qiandan nvarchar(50) not null default '',
@@ -665,8 +665,8 @@ create table Tc_client_message (
     Cactivedate datetime,
     Cpreactivedate datetime,
     Ccardstate int not null default 0,
-    Xjpd nvarchar(50) not null default '',
-    Dlyx nvarchar(50) not null default '',
+    Xjpd nvarchar(50),
+    Dlyx nvarchar(50),
     Name nvarchar(50) not null default '',
     Sex nvarchar(50) not null default '',
     Birthday nvarchar(50) not null default '',
@@ -863,8 +863,8 @@ create table Tc_client_info (
     Shenheyijian nvarchar(500) not null default '',
     Ccardindex nvarchar(50) not null default '',
     Ccardfaceindex nvarchar(50) not null default '',
-    Xjpd nvarchar(50) not null default '',
-    Dlyx nvarchar(50) not null default '',
+    Xjpd nvarchar(50),
+    Dlyx nvarchar(50),
     Qqmsn nvarchar(50) not null default '',
     Jjlxr nvarchar(50) not null default '',
     Lxrphone nvarchar(50) not null default '',
@@ -908,7 +908,7 @@ create table Tc_database_bak (
     BakDay nvarchar(50) not null default '',
     BakMonth nvarchar(50) not null default '',
     BakContent nvarchar(50) not null default '',
-    Ismsg nvarchar(50) not null default '',
+    Ismsg nvarchar(50),
     Bakpath nvarchar(50) not null default '',
     Bakshopid int not null default 0
 );
@@ -1131,8 +1131,8 @@ create table Tc_fastival_money (
     CardTypeId int not null default 0,
     Ishave bit not null default 0,
     Fmid int identity(1,1) primary key,
-    Fmstime nvarchar(50) not null default '',
-    Fmetime nvarchar(50) not null default '',
+    Fmstime nvarchar(50),
+    Fmetime nvarchar(50),
     Fmmoney float not null default 0,
     Ftid int not null default 0,
     Placeid int not null default 0,
@@ -1168,7 +1168,7 @@ create table Tc_goods_in (
 );
 
 create table Tc_goods_info (
-    State nvarchar(50) not null default '',
+    State nvarchar(50),
     ShopId int not null default 0,
     ProId int not null default 0,
     TypeName nvarchar(50) not null default '',
@@ -1225,31 +1225,31 @@ create table Tc_goods_provider (
 
 create table Tc_goods_putin (
     GpId int identity(1,1) primary key,
-    Name nvarchar(50) not null default '',
-    ShortName nvarchar(50) not null default '',
-    Number nvarchar(50) not null default '',
+    Name nvarchar(50),
+    ShortName nvarchar(50),
+    Number nvarchar(50),
     Price float not null default 0,
-    Status nvarchar(50) not null default '',
-    Operatorer nvarchar(50) not null default '',
+    Status nvarchar(50),
+    Operatorer nvarchar(50),
     Date datetime,
-    Checker nvarchar(50) not null default '',
-    Provider nvarchar(50) not null default '',
-    BarCode nvarchar(50) not null default '',
-    IntegralType nvarchar(50) not null default '',
-    IntegralValue nvarchar(50) not null default '',
-    ExchangeIntegralValue nvarchar(50) not null default '',
-    ShopNum nvarchar(50) not null default '',
-    AssignType nvarchar(50) not null default '',
-    SaleType nvarchar(50) not null default '',
-    PinPai nvarchar(50) not null default '',
-    Sex nvarchar(50) not null default '',
-    Huoxing nvarchar(50) not null default '',
-    GuiGe nvarchar(50) not null default '',
-    BeiZhu nvarchar(200) not null default '',
-    LevelType nvarchar(50) not null default '',
-    InMan nvarchar(50) not null default '',
-    InManSht nvarchar(50) not null default '',
-    OperShot nvarchar(50) not null default ''
+    Checker nvarchar(50),
+    Provider nvarchar(50),
+    BarCode nvarchar(50),
+    IntegralType nvarchar(50),
+    IntegralValue nvarchar(50),
+    ExchangeIntegralValue nvarchar(50),
+    ShopNum nvarchar(50),
+    AssignType nvarchar(50),
+    SaleType nvarchar(50),
+    PinPai nvarchar(50),
+    Sex nvarchar(50),
+    Huoxing nvarchar(50),
+    GuiGe nvarchar(50),
+    BeiZhu nvarchar(200),
+    LevelType nvarchar(50),
+    InMan nvarchar(50),
+    InManSht nvarchar(50),
+    OperShot nvarchar(50)
 );
 
 create table Tc_goods_type (
@@ -1324,7 +1324,7 @@ create table Tc_getsamll_info (
 );
 
 create table Tc_users_info (
-    Ufinger nvarchar(max) not null default '',
+    Ufinger nvarchar(max),
     IsCoach nvarchar(50) not null default '',
     Isw nvarchar(50) not null default '',
     UId int identity(1,1) primary key,
@@ -1367,7 +1367,7 @@ create table Tc_users_late (
 );
 
 create table Tc_users_level (
-    LevelName nvarchar(50) not null default '',
+    LevelName nvarchar(50),
     Shopid int not null default 0,
     LId int identity(1,1) primary key,
     BaseMoney float not null default 0

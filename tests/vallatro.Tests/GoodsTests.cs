@@ -175,8 +175,9 @@ namespace vallatro.Tests
             Tc_goods_checkManager.DeleteTc_goods_checkById(check.GcId);
             Assert.Null(Tc_goods_checkManager.GetTc_goods_checkByGcId(check.GcId));
 
-            Tc_goods_putin putin = new Tc_goods_putin { Name = "护腕99105", ShortName = "HW", Number = "3", Price = 9.9, Status = "0", Operatorer = "张三", Date = new DateTime(2026, 5, 2), BarCode = "BC99105", ShopNum = "99105|", InMan = "张三", InManSht = "ZS" };
+            Tc_goods_putin putin = new Tc_goods_putin { Name = "护腕99105", ShortName = "HW", Number = "3", Price = 9.9, Status = "0", Operatorer = "张三", Date = new DateTime(2026, 5, 2), BarCode = "BC99105", ShopNum = "99105|", InMan = "张三", InManSht = "ZS", BeiZhu = null };
             putin = Tc_goods_putinManager.AddTc_goods_putin(putin);
+            Assert.Null(putin.BeiZhu);
             putin.Status = "1";
             Tc_goods_putinManager.ModifyTc_goods_putin(putin);
             Assert.Equal("1", Tc_goods_putinManager.GetTc_goods_putinByGpId(putin.GpId).Status);

@@ -17,11 +17,11 @@ namespace vallatro.Tests
             client.Phone = "138" + Run;
             client.Shopid = 96401;
             client.Cmoney = 99.5;
-            client.Xjpd = client.Dlyx = "";
             client.Cactivedate = client.Cpractivedeate = client.Shenhetime = client.Tijiaotime = new DateTime(2026, 7, 1);
             Tc_client_infoManager.AddTc_client_info(client);
             Tc_client_info found = Tc_client_infoManager.GetTc_client_infoByphone(client.Phone, 96401);
             Assert.Equal(99.5, found.Cmoney);
+            Assert.Null(found.Xjpd);
             Assert.Equal(client.Name, Tc_client_infoManager.GetByClientid(found.Clientid, 96401).Name);
             Assert.Null(Tc_client_infoManager.GetByClientid(found.Clientid, 96402));
 
