@@ -23,8 +23,7 @@ namespace vallatro.BLL
 
         public Root Json2obj(string jsonstr)
         {
-            JsonToObject_Number.Root m_Root = JsonConvert.DeserializeObject<JsonToObject_Number.Root>(jsonstr);
-            return m_Root;
+            return JsonConvert.DeserializeObject<Root>(jsonstr);
         }
     }
     

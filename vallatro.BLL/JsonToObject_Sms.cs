@@ -25,8 +25,7 @@ namespace vallatro.BLL
 
         public Root Json2obj(string jsonstr)
         {
-            JsonToObject_Sms.Root m_Root = JsonConvert.DeserializeObject<JsonToObject_Sms.Root>(jsonstr);
-            return m_Root;
+            return JsonConvert.DeserializeObject<Root>(jsonstr);
         }
     }
     

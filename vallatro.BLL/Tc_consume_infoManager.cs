@@ -153,8 +153,7 @@ namespace vallatro.BLL
                 strsql += " and con.endtime < '" + endtime.Replace("'", "''") + "'";
             }
             strsql += @"group by buyType,sellId,buyname ,Shopname,Casher,Name,Opentime,Endtime,Buyprice,Buyokprice,Isok,Buynum";
-            DataTable dt = DBHelper.GetDataSet(strsql);
-            return dt;
+            return DBHelper.GetDataSet(strsql);
         }
 
         public static String GetSql_SqlParamter(Tc_consume_info tc_consume_info, ref SqlParameter[] para)
@@ -211,8 +210,7 @@ namespace vallatro.BLL
             {
                 strsql += " and CONVERT(varchar(10),info.endtime,120) between '" + sopentime.Replace("'", "''") + "' and  '" + sendtime.Replace("'", "''") + "'";
             }
-            DataTable dt = DBHelper.GetDataSet(strsql);
-            return dt;
+            return DBHelper.GetDataSet(strsql);
         }
 
         /// <summary>
@@ -255,8 +253,7 @@ namespace vallatro.BLL
             }
             strsql += " "+filter+" and sumFavPay!='0'";
             strsql += " group by name,casher,membercard,opentime,endtime,conmoney,constate,sumFavPay ";
-            DataTable dt = DBHelper.GetDataSet(strsql);
-            return dt;
+            return DBHelper.GetDataSet(strsql);
         }
         #endregion
     }

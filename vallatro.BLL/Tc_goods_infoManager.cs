@@ -64,9 +64,7 @@ namespace vallatro.BLL
 
         public static int ModifyTc_goods_infoByGiId(int giid, int Number, int shopid)
         {
-            int countresult = 0;
-            countresult = Tc_goods_infoService.ModifyTc_goods_infoByGiId(giid, Number, shopid);
-            return countresult;
+            return Tc_goods_infoService.ModifyTc_goods_infoByGiId(giid, Number, shopid);
         }
 
         public static IList<Tc_goods_info> GetAllTc_goods_infos(int shopId)

@@ -299,8 +299,7 @@ namespace vallatro.BLL
                 Sql = Sql + " and ca.mainsupcard='" + EscapeSql(zfk) + "'";
             }
             Sql += " ORDER BY ca.cardId DESC";
-            DataTable result = DBHelper.GetDataSet(Sql);
-            return result;
+            return DBHelper.GetDataSet(Sql);
         }
         public static DataTable GetCardCondition2(int shopName, string cardType, string cardstatu)
         {
@@ -319,15 +318,13 @@ namespace vallatro.BLL
                 Sql = Sql + " and ca.CardStatus ='" + EscapeSql(cardstatu) + "'";
             }
 
-            DataTable result = DBHelper.GetDataSet(Sql);
-            return result;
+            return DBHelper.GetDataSet(Sql);
         }
         public static DataTable GetCardCondition3(string cardorfaceindex,string shopid)
         {
             string Sql = @"select ca.cardId,info.name,CardIndex,cardFaceIndex,CardName,CardCash,CardTime,cardday,CardStatus,TransDate,ActiveDate, ca.EndDate,info.Phone,info.Age,Email, usinfo.uname  Casher,info.Sex,birdthday,info.Address,Postnum,adescribe from tc_member_info as info,tc_member_card  as ca, tc_users_info usinfo where 1=1 and info.Mid=ca.MemberId and ca.uId=usinfo.uId and (ca.cardIndex='"+EscapeSql(cardorfaceindex)+ "' or ca.cardFaceIndex='" + EscapeSql(cardorfaceindex) + "') and shopid='"+EscapeSql(shopid)+"'";
 
-            DataTable result = DBHelper.GetDataSet(Sql);
-            return result;
+            return DBHelper.GetDataSet(Sql);
         }
 
         public static string GetSql_Par(Tc_member_card tc_member_card, ref SqlParameter[] para)

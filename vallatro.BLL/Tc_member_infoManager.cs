@@ -233,7 +233,6 @@ namespace vallatro.BLL
             {
                 strSql += " and useinfo.authId=" + salerauthid.ToString();
             }
-            DataTable dtgood;
             if (birthday != "--请选择--" && birthday1 != "--请选择--")
             {
                 DateTime dateTime1 = Convert.ToDateTime(birthday1);//生日区间结束点
@@ -287,9 +286,7 @@ namespace vallatro.BLL
 
             strSql += "group by ca.cardId,Mid,info.name,info.integral,ca.uId,ca.cardindex,cardFaceIndex,CardName,ca.CardCash,CardTime,CardStatus,TransDate,preActiveDate,ActiveDate,EndDate,(ActiveDate + cardday),bankamoney,ca.zsts,ca.zscs,info.Phone,info.Age,Email,ca.Casher,info.Sex,birdthday,info.Address,ca.mainsupcard,ca.daofangcount,ca.outtime,info.adescribe,useinfo.loginname,ca.Originalsalername,shop.shopname";
 
-            dtgood = DBHelper.GetDataSet(strSql);
-
-            return dtgood;
+            return DBHelper.GetDataSet(strSql);
         }
         /// <summary>
         /// 根据月份显示会员

@@ -25,8 +25,7 @@ namespace vallatro.BLL
         public static DataTable Get_usersByempNo(string empno, string time,string time1)
         {
             string sql = "select *from tc_users_rp where empno=@empno and convert(nvarchar(10),opertime,120) between @time and @time1";
-            DataTable dt = DBHelper.GetReader(sql, new SqlParameter[] { new SqlParameter("@empno", (object)empno), new SqlParameter("@time", (object)time), new SqlParameter("@time1", (object)time1) });
-            return dt;
+            return DBHelper.GetReader(sql, new SqlParameter[] { new SqlParameter("@empno", empno), new SqlParameter("@time", time), new SqlParameter("@time1", time1) });
 
         }
         /// <summary>

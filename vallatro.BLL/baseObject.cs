@@ -39,8 +39,8 @@ namespace vallatro.BLL
             return s;
         }
 
-        private static string uname = (DBHelper.Reverse(DBHelper.Transform3(ReadString("MessUser", "value").ToString())));
-        private static string pass = (DBHelper.Reverse(DBHelper.Transform3(ReadString("MessPass", "value").ToString())));
+        private static string uname = DBHelper.Reverse(DBHelper.Transform3(ReadString("MessUser", "value")));
+        private static string pass = DBHelper.Reverse(DBHelper.Transform3(ReadString("MessPass", "value")));
 
         public static string LOGIN_NAME = uname;
         private static string LOGIN_PASS = pass;
