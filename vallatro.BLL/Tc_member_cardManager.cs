@@ -209,7 +209,7 @@ namespace vallatro.BLL
             return value == null ? null : value.Replace("'", "''");
         }
 
-        public static DataTable GetCardCondition(int shopName, string cardType, string cardstatu, string name, string cardNo,string phone, string zjNo,string zfk)
+        public static DataTable GetCardCondition(int shopId, string cardType, string cardstatu, string name, string cardNo,string phone, string zjNo,string zfk)
         {
             string Sql = @"SELECT
 	                            ca.cardId,
@@ -254,9 +254,9 @@ namespace vallatro.BLL
                                 LEFT JOIN tc_shop_info shop ON shop.shopid = ca.shopNum
                             WHERE
 	                            1 = 1 ";
-            if(shopName!=0)
+            if(shopId!=0)
             {
-                Sql = Sql + " and ca.ShopNum = " + shopName;
+                Sql = Sql + " and ca.ShopNum = " + shopId;
             }
             else
             {
@@ -301,12 +301,12 @@ namespace vallatro.BLL
             Sql += " ORDER BY ca.cardId DESC";
             return DBHelper.GetDataSet(Sql);
         }
-        public static DataTable GetCardCondition2(int shopName, string cardType, string cardstatu)
+        public static DataTable GetCardCondition2(int shopId, string cardType, string cardstatu)
         {
             string Sql = @"select ca.cardId,info.name,CardIndex,cardFaceIndex,CardName,CardCash,CardTime,cardday,CardStatus,TransDate,ActiveDate, ca.EndDate,info.Phone,info.Age,Email, usinfo.uname  Casher,info.Sex,birdthday,info.Address,Postnum,adescribe from tc_member_info as info,tc_member_card  as ca, tc_users_info usinfo where 1=1 and info.Mid=ca.MemberId and ca.uId=usinfo.uId";
-            if (shopName != 0)
+            if (shopId != 0)
             {
-                Sql = Sql + " and ca.ShopNum = " + shopName;
+                Sql = Sql + " and ca.ShopNum = " + shopId;
             }
             if (cardType != null && cardType != "")
             {

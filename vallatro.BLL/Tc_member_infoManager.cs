@@ -11,14 +11,14 @@ namespace vallatro.BLL
     {
         #region getmodel
          //根据姓名，手机查询会员信息
-        public static Tc_member_info GetBySome(string pap, string mobile)
+        public static Tc_member_info GetBySome(string name, string mobile)
         {
-            return Tc_member_infoService.GetBySome(pap,mobile);
+            return Tc_member_infoService.GetBySome(name,mobile);
         }
         //根据姓名，手机查询会员信息(数据集)
-        public static DataTable dtfind(string pap, string mobile)
+        public static DataTable dtfind(string name, string mobile)
         {
-            return Tc_member_infoService.dtfind(pap, mobile);
+            return Tc_member_infoService.dtfind(name, mobile);
         }
          #endregion
          #region 增删查改
@@ -235,12 +235,12 @@ namespace vallatro.BLL
             }
             if (birthday != "--请选择--" && birthday1 != "--请选择--")
             {
-                DateTime dateTime1 = Convert.ToDateTime(birthday1);//生日区间结束点
-                DateTime dateTime2 = Convert.ToDateTime(birthday);//生日区间起始点
-                TimeSpan ts3 = dateTime1 - dateTime2;//生日时间偏移数
-                int yearDays = new DateTime(dateTime2.Year, 12, 31).DayOfYear;//起始点当年天数
+                DateTime birthdayEnd = Convert.ToDateTime(birthday1);//生日区间结束点
+                DateTime birthdayStart = Convert.ToDateTime(birthday);//生日区间起始点
+                TimeSpan birthdaySpan = birthdayEnd - birthdayStart;//生日时间偏移数
+                int yearDays = new DateTime(birthdayStart.Year, 12, 31).DayOfYear;//起始点当年天数
                 strSql += " and (DATEPART(dayofyear, CONVERT(datetime, Birdthday))-DATEPART(dayofyear, CONVERT(datetime, '" + birthday + "'))+" + yearDays + ")%" + yearDays + "<="
-                    + (ts3.Days).ToString() + "   and Birdthday!='' ";
+                    + (birthdaySpan.Days).ToString() + "   and Birdthday!='' ";
             }
             if (EndDate != "--请选择--")
             {
@@ -268,19 +268,19 @@ namespace vallatro.BLL
             }
             if (outnum != 0)
             {
-                string second = "";
-                string third = "";
+                string outtimeStart = "";
+                string outtimeEnd = "";
                 if (outtype == "等于")
                 {
-                    second = DateTime.Now.AddDays(-outnum).ToString("yyyy-MM-dd");
-                    third = DateTime.Now.AddDays(-outnum).ToString("yyyy-MM-dd");
+                    outtimeStart = DateTime.Now.AddDays(-outnum).ToString("yyyy-MM-dd");
+                    outtimeEnd = DateTime.Now.AddDays(-outnum).ToString("yyyy-MM-dd");
                 }
                 else
                 {
-                    second = "1900-1-1";
-                    third = DateTime.Now.AddDays(-outnum).ToString("yyyy-MM-dd");
+                    outtimeStart = "1900-1-1";
+                    outtimeEnd = DateTime.Now.AddDays(-outnum).ToString("yyyy-MM-dd");
                 }
-                strSql += " and  CONVERT(datetime,ca.outtime) " + " between  '" + second + " 00:00:00' and '" + third + " 23:59:59 '";
+                strSql += " and  CONVERT(datetime,ca.outtime) " + " between  '" + outtimeStart + " 00:00:00' and '" + outtimeEnd + " 23:59:59 '";
 
             }
 

@@ -55,9 +55,9 @@ namespace vallatro.BLL
         {
             return DAL.Tc_users_infoService.GetBySome(shopName, empNo, year, month);
         }
-        public static Tc_users_info GetTc_users_infoByuid(int cardid)
+        public static Tc_users_info GetTc_users_infoByuid(int uid)
         {
-            return DAL.Tc_users_infoService.GetTc_users_infoByuid(cardid);
+            return DAL.Tc_users_infoService.GetTc_users_infoByuid(uid);
         }
         /// <summary>
         /// 按条件修改

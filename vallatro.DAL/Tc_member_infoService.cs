@@ -41,16 +41,16 @@ namespace vallatro.DAL
             return list.Count > 0 ? list[0] : null;
         }
 
-        public static Tc_member_info GetBySome(string pap, string mobile)
+        public static Tc_member_info GetBySome(string name, string mobile)
         {
-            IList<Tc_member_info> list = GetTc_member_infosBySql("select * from tc_member_info where Name = @name and Phone = @phone", new SqlParameter("@name", pap), new SqlParameter("@phone", mobile));
+            IList<Tc_member_info> list = GetTc_member_infosBySql("select * from tc_member_info where Name = @name and Phone = @phone", new SqlParameter("@name", name), new SqlParameter("@phone", mobile));
             return list.Count > 0 ? list[0] : null;
         }
 
-        public static DataTable dtfind(string pap, string mobile)
+        public static DataTable dtfind(string name, string mobile)
         {
             string sql = "select * from tc_member_info where 1 = 1";
-            if (pap != "")
+            if (name != "")
             {
                 sql += " and Name like '%' + @name + '%'";
             }
@@ -58,7 +58,7 @@ namespace vallatro.DAL
             {
                 sql += " and Phone like '%' + @phone + '%'";
             }
-            return DBHelper.GetDataSet(sql, new SqlParameter("@name", pap), new SqlParameter("@phone", mobile));
+            return DBHelper.GetDataSet(sql, new SqlParameter("@name", name), new SqlParameter("@phone", mobile));
         }
 
         public static IList<Tc_member_info> GetTc_member_infosBySql(string sql, params SqlParameter[] values)

@@ -168,16 +168,16 @@ namespace vallatro.Models
         /// <summary>
         /// 积分兑换消费
         /// </summary>
-        private bool jxjxf;
+        private bool jfjxf;
         public bool Jfjxf
         {
             get
             {
-                return jxjxf;
+                return jfjxf;
             }
             set
             {
-                jxjxf = value;
+                jfjxf = value;
             }
         }
         /// <summary>
